@@ -452,16 +452,16 @@ namespace RensaVio
                             }
 
                             //URL取得画像を表示するので、ブラウザにURLを指定する
-                            String UrlStr = TargetInfoPanelData.InfoDataArray[InfoNo].Url + "?v=" + Form1.InitData.Dt.Version + "&s=" + InfoBrowser.Width + "," + InfoBrowser.Height;
+                            String BrowserUrlStr = TargetInfoPanelData.InfoDataArray[InfoNo].Url + "?v=" + Form1.InitData.Dt.Version + "&s=" + InfoBrowser.Width + "," + InfoBrowser.Height;
 
                             if (TargetInfoPanelData.InfoDataArray[InfoNo].InfoCallType == CallType.GET)
                             {
-                                InfoBrowser.Navigate(UrlStr);
+                                InfoBrowser.Navigate(BrowserUrlStr);
                             }
                             else if (TargetInfoPanelData.InfoDataArray[InfoNo].InfoCallType == CallType.POST)
                             {
                                 //日本語を問題なく送るために、Shift_JISにてエンコード
-                                InfoBrowser.NavigatePost(UrlStr, GetPostString(Encoding.GetEncoding("shift_jis"), SendPostData));
+                                InfoBrowser.NavigatePost(BrowserUrlStr, GetPostString(Encoding.GetEncoding("shift_jis"), SendPostData));
                             }
 
                             break;

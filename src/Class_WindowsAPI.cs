@@ -48,6 +48,13 @@ namespace RensaVio
         };
 
         private SHFILEINFO shinfo; //ファイル情報用の構造体
+        /// <summary>フォルダアイコンの種類 (GetApliIcon の GetIconType: 1 閉じた, 2 開いた)</summary>
+        public class IconFileNoType
+        {
+            public int closed = 1;
+            public int opend = 2;
+        }
+        public IconFileNoType IconFileNo = new IconFileNoType();
         private IWshRuntimeLibrary.IWshShell_Class TheShell;
         private Dictionary<string, Icon> Dic_LARGEICON;
         private Dictionary<string, Icon> Dic_SMALLICON;
@@ -335,7 +342,7 @@ namespace RensaVio
             }
             finally
             {
-                if ((pShell != null))
+                if ((pShell != null) && Marshal.IsComObject(pShell))
                     Marshal.ReleaseComObject(pShell);
             }
 
@@ -366,7 +373,7 @@ namespace RensaVio
             }
             finally
             {
-                if ((pShell != null))
+                if ((pShell != null) && Marshal.IsComObject(pShell))
                     Marshal.ReleaseComObject(pShell);
             }
 

@@ -17,24 +17,6 @@ namespace RensaVio
 {
     public partial class Form1 : Form
     {
-        //フォームのスプリット表示切り替えステータス
-        public enum FormSplitStatus
-        {
-            BothView,
-            OnlyMap,
-            OnlyFileList,
-            OnlyTree
-        }
-
-        public struct struct_CmdLineOption
-        {
-            public bool OptB;
-            public bool OptL;
-            public bool OptN;
-            public bool ExistCmdLineOpt;
-        }
-
-        private System.ComponentModel.IContainer components = null;
 
         //ListViewContextMenu、ListViewIconMenu、TopMenu 共通で使えるメニュー配列
         ToolStripMenuItem[] Menu_ListViewMenuArray = new ToolStripMenuItem[5];
@@ -622,7 +604,7 @@ namespace RensaVio
             MainBrowser.BrowserBlank();
 
             //ＩＥＷＢ上に浮かせて表示するHTMLと紐づいた画像を非表示にする
-            this.showImage(this, null);
+            Form1.showImage(this, null);
 
             //ListViewにファイルを表示
             bool addListViewResult = CategoryManager.addListView(in_TreeNodeWithInfo);
@@ -676,7 +658,7 @@ namespace RensaVio
             }
 
             //Status-barにフォルダ名かファイル名をセット
-            this.showStatusBarText(this, "", in_TreeNodeWithInfo.RealFullPath);
+            Form1.showStatusBarText(this, "", in_TreeNodeWithInfo.RealFullPath);
 
             //Form-Title にフォルダ名かファイル名をセット
             this.Text = in_TreeNodeWithInfo.Text + " - " + Class_InitData.realName;

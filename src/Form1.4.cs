@@ -364,7 +364,7 @@ namespace RensaVio
 			
 			
 			//jpgファイルと確認されたファイルで、さらにクリップボードがダミーのでないものはサムネイルを取得	
-			if (LVitem.ItemType == Class_ListViewItemWithInfo.enumItemType.File && FlTyep != "Non" )
+			if (LVitem.ItemType == Class_ListViewItemWithInfo.enum_ItemType.File && FlTyep != "Non" )
 			{
 				class_JpgInfo.SetThumbnail(LVitem.FileJpgInfo , InitData);
 				

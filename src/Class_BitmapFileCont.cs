@@ -1,0 +1,6 @@
+namespace RensaVio
+{
+    public class Class_BitmapFileCont
+    {
+    }
+}

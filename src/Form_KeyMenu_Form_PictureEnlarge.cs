@@ -1,0 +1,6 @@
+namespace RensaVio
+{
+    public partial class Form_KeyMenu_Form_PictureEnlarge : System.Windows.Forms.Form
+    {
+    }
+}

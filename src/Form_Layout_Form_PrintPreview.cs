@@ -1,0 +1,6 @@
+namespace RensaVio
+{
+    public partial class Form_Layout_Form_PrintPreview : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RensaVio
+{
+    public partial class Form_LicenseKeyInput : System.Windows.Forms.Form
+    {
+    }
+}

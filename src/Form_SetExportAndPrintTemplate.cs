@@ -1,0 +1,7 @@
+namespace RensaVio
+{
+    public partial class Form_SetExportAndPrintTemplate : System.Windows.Forms.Form
+    {
+        public struct ExportTemplate { }
+    }
+}

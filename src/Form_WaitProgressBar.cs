@@ -1,0 +1,6 @@
+namespace RensaVio
+{
+    public partial class Form_WaitProgressBar : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RensaVio
+{
+    public class class_WinIniFile
+    {
+    }
+}
