@@ -85,7 +85,7 @@ namespace RensaVio
             InitializeComponent();
 
             // 待機画像ファイルのロード
-            pictureBox_WaitDialog.Image = Image.FromFile(Form1.CheckOs.InitSaveDir + ".\\init\\wait.gif");
+            pictureBox_WaitDialog.Image = Image.FromFile(System.IO.Path.Combine(Form1.CheckOs.InitSaveDir, "init", "wait.gif"));
 
             // Runs only after the image loaded; if the file is missing, FromFile throws first and
             // no log line is written.
