@@ -294,6 +294,9 @@ namespace RensaVio
                 GetFileStreamOfInetData.EndProcess(); //インターネットのデータファイルが残っていれば開放、消去する。
 
                 InitData.WriteDt();
+
+                //所有フォームとして表示した待ちダイアログも閉じる（Mono は所有者と一緒に閉じない）
+                Form_WaitDialog.Close();
             }
             catch (Exception message)
             {
@@ -368,7 +371,7 @@ namespace RensaVio
                     // With nothing selected in the list, the tree's selected node is shown
                     // instead. If there is no selected node, the exception is swallowed and no
                     // dialog appears.
-                    PropertyItemsDirProperty[0] = new Form_DirProperty(this.treeView_Folder.SelectedNode.FullPath);
+                    PropertyItemsDirProperty[0] = new Form_DirProperty(((class_TreeNodeWithInfo)this.treeView_Folder.SelectedNode).RealFullPath);
                     //selectedNodeが取れないとここでエラーが発生する。
                     PropertyItemsDirProperty[0].ShowDialog(this);
                 }
@@ -424,7 +427,7 @@ namespace RensaVio
                         }
                         // Only paths starting with a drive letter are accepted. UNC network paths
                         // are rejected with a hint to map a drive.
-                        if (Regex.IsMatch(DropFile, "^.:"))
+                        if (Regex.IsMatch(DropFile, "^(.:|/(?!/))"))
                         //ドライブレター指定があることのチェック
                         {
                             if (File.Exists(DropFile))
