@@ -56,7 +56,9 @@ namespace RensaVio.Tests
 
                 // The browser check warns once (no Internet Explorer here); OK goes on with the start.
                 Assert.True(WaitFor(() => Run("wmctrl", "-l").Contains("実行環境チェック"), 90), "browser check");
-                Run("xdotool", "search --name 実行環境チェック windowactivate --sync key Return");
+                Run("wmctrl", "-a 実行環境チェック");
+                Thread.Sleep(500);
+                Run("xdotool", "key Return");
                 Assert.True(WaitFor(() => Run("wmctrl", "-l").Contains(Class_InitData.realName), 60), "main window");
                 Thread.Sleep(15000);
                 Run("wmctrl", "-c " + Class_InitData.realName);
