@@ -485,11 +485,18 @@ namespace RensaVio {
                     Application.DoEvents();
                 }
                 //-
+                try {
                 MapImage = Class_ImageConverter.ExcuteCapture(
                         Form_map_Form_PrintPreview_Dialog.PrintPreviewMapBrowser,
                         PrintLayoutData.Map.FramePrintColor,
                         PrintLayoutData.Map.FramePrintBold
                     );
+                }
+                catch (Exception ep) {
+                    // 地図を取り込めない環境（Mono の WebBrowser など）では地図なしで印刷する
+                    Form1.LogOut.LogStringOut("Form_PrintPreview", "地図を取り込めません:" + ep.Message);
+                    MapImage = null;
+                }
                 //-
             }
             //-
@@ -810,7 +817,7 @@ namespace RensaVio {
             // Width and height of 0 mark the map as absent. printDoc_PrintPage skips drawing it,
             // and the area sizing adds nothing for it. The map image is never touched when there
             // is no position string, so it may be null in that case.
-            if ((!(outPrintLayoutData.Map.PrintExist)) || (printFileJpgInfo.JpgInfo.IdoStr == "")) {
+            if ((!(outPrintLayoutData.Map.PrintExist)) || (printFileJpgInfo.JpgInfo.IdoStr == "") || (inMapImage == null)) {
                 outPrintLayoutData.Map.DotHeight = 0;
                 outPrintLayoutData.Map.DotWidth = 0;
             }
