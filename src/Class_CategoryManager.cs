@@ -1128,7 +1128,7 @@ namespace RensaVio
                     inItem.ItemPictureBox.LoadCompleted += ItemPictureBox_LoadCompleted;
                     if (str != "Non")
                     {
-                        inItem.ItemPictureBox.ImageLocation = "file:///" + fpath.Replace(@"\", "/");
+                        inItem.ItemPictureBox.ImageLocation = new Uri(fpath.Replace(@"\", "/")).AbsoluteUri;
                     }
                     else
                     {

@@ -1199,7 +1199,7 @@ namespace RensaVio
                                                 // The reduced image is saved in the same format as
                                                 // the source.
                                                 ImageFormat ResizeImageFormat = Class_BitmapFileCont.GetImageFormat(BitmapType);
-                                                ResizedBitmap.Save(targetCopyToTmpPath, ResizeImageFormat);
+                                                ResizedBitmap.Save(targetCopyToTmpPath.Replace('\\', System.IO.Path.DirectorySeparatorChar), ResizeImageFormat);
 
                                                 // Saving through GDI+ drops the source's Exif data.
                                                 // For JPEG, the reduced file is moved aside,

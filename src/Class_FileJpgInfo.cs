@@ -56,7 +56,7 @@ namespace RensaVio
                 string LinkFileName = linkFileInfo.TargetPath;
 
                 //ドライブ名が絶対パスで記述されているかチェックするぜよ(^^)
-                if (System.Text.RegularExpressions.Regex.IsMatch(LinkFileName, "^.:"))
+                if (System.Text.RegularExpressions.Regex.IsMatch(LinkFileName, "^(.:|/(?!/))"))
                 {
                     //参照先に書かれているものがフォルダかファイルかを判定するぜよ(^^)
                     if (System.IO.File.Exists(LinkFileName) || System.IO.Directory.Exists(LinkFileName))

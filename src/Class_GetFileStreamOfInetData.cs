@@ -35,7 +35,7 @@ namespace RensaVio
             WClient = new WebClient();
 
             //保存フォルダとファイル名作成
-            SaveFolder = Form1.CheckOs.InitSaveDir + Form1.InitData.Dt.TempPath;
+            SaveFolder = (Form1.CheckOs.InitSaveDir + Form1.InitData.Dt.TempPath).Replace('\\', Path.DirectorySeparatorChar);
             SaveFileNameCount = 0;
 
             // Leftover temp files from an earlier run are removed first, so numbering can restart
@@ -52,7 +52,7 @@ namespace RensaVio
             if (UrlGetResultDictionary.ContainsKey(inUrl) == false)
             {
                 //保存ファイル名
-                String SaveFileStr = SaveFolder + "\\" + Form1.InitData.Dt.TempFileHead_GFSInet + SaveFileNameCount.ToString();
+                String SaveFileStr = Path.Combine(SaveFolder, Form1.InitData.Dt.TempFileHead_GFSInet + SaveFileNameCount.ToString());
 
                 //ファイル情報記憶
                 SavedFileDictionary[inUrl] = SaveFileStr;

@@ -313,7 +313,7 @@ namespace RensaVio
                         // paths are rejected.
                         workFolderPoint_start = null;
                         string workFilename = InitData.Dt.StartFolderPath;
-                        if (Regex.IsMatch(workFilename, @"^.:"))
+                        if (Regex.IsMatch(workFilename, @"^(.:|/(?!/))"))
                         {
                             if (File.Exists(workFilename))		//ファイル（の場合）	
                             {

@@ -34,7 +34,7 @@ namespace RensaVio
 			{
 				LogOut.LogStringOut("Form1", fileDialog.FileName.ToString());
 				//Windowsパス形式の先頭にドライブ名がある
-				if (Regex.IsMatch(fileDialog.FileName, "^.:"))
+				if (Regex.IsMatch(fileDialog.FileName, "^(.:|/(?!/))"))
 				{
 					//ファイルが存在
 					if (File.Exists(fileDialog.FileName) == true)
@@ -126,7 +126,7 @@ namespace RensaVio
 					LogOut.LogStringOut("Form1", folderDialog.SelectedPath.ToString());
 
 					//Windowsパス形式の先頭にドライブ名がある
-					if (Regex.IsMatch(folderDialog.SelectedPath, "^.:"))
+					if (Regex.IsMatch(folderDialog.SelectedPath, "^(.:|/(?!/))"))
 					{
 						// False also when the drive exists but is not ready, such as an empty
 						// removable drive, hence the "not ready" message.

@@ -638,7 +638,7 @@ System.Windows.Forms.MouseEventArgs e) {
 				string itemNaraFileFullPath = inArgs_AddCategorys[i];
 				// Only paths starting with a drive letter and colon are accepted; UNC paths are
 				// rejected and the user is asked to map a drive instead.
-				if (Regex.IsMatch(itemNaraFileFullPath, @"^.:")) {
+				if (Regex.IsMatch(itemNaraFileFullPath, @"^(.:|/(?!/))")) {
 					//最初がドライブ名から始まるフォルダなら
 					if (Array.IndexOf(Class_InitData.UrlLinkExtensionType, Path.GetExtension(itemNaraFileFullPath).ToLower()) >= 0) {
 						//指定のたものがURLlinkだった場合

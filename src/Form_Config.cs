@@ -170,7 +170,7 @@ namespace RensaVio
             // スタートフォルダ指定あり
             InitData.Dt.StartFolder = StartFolder_ON_radioButton.Checked;
             // スタートフォルダパス
-            if (System.IO.Directory.Exists(StartFolder_textBox.Text) && Regex.IsMatch(StartFolder_textBox.Text, "^.:"))
+            if (System.IO.Directory.Exists(StartFolder_textBox.Text) && Regex.IsMatch(StartFolder_textBox.Text, "^(.:|/(?!/))"))
             {
                 InitData.Dt.StartFolderPath = StartFolder_textBox.Text;
             }
@@ -291,7 +291,7 @@ namespace RensaVio
             {
                 // The same drive-letter rule as on OK applies here, so a network path picked in
                 // the dialog is rejected before it reaches the text box.
-                if (Regex.IsMatch(folderBrowserDialog.SelectedPath,"^.:"))
+                if (Regex.IsMatch(folderBrowserDialog.SelectedPath,"^(.:|/(?!/))"))
                 {
                     StartFolder_textBox.Text = folderBrowserDialog.SelectedPath;
                     StartFolder_textBox.SelectionStart = StartFolder_textBox.Text.Length;

@@ -274,7 +274,7 @@ namespace RensaVio
                 // The path must start with one character and a colon, for example "C:\Photos". A
                 // UNC path such as "\\server\share" fails and is skipped with a warning, which is
                 // why the message suggests mapping a drive.
-                if (!Regex.IsMatch(searchFolder, "^.:"))
+                if (!Regex.IsMatch(searchFolder, "^(.:|/(?!/))"))
                 {
                     Form1.LogOut.LogStringOut("Form_Search", "検索時に指定フォルダの最初がドライブ名ではない" + searchFolder);
 
@@ -336,7 +336,7 @@ namespace RensaVio
                 // Folders are checked with the same drive-letter and existence rules here as at
                 // search time. At search time they are checked again, because a drive can
                 // disappear in between.
-                if (Regex.IsMatch(FolderBrowserDialog.SelectedPath, "^.:"))
+                if (Regex.IsMatch(FolderBrowserDialog.SelectedPath, "^(.:|/(?!/))"))
                 {
                     if (Directory.Exists(FolderBrowserDialog.SelectedPath))
                     {

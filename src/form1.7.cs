@@ -325,7 +325,7 @@ namespace RensaVio
                         LogOut.LogStringOut("Form1", "ショートカットの作成先:" + fd.SelectedPath.ToString());
                         // Only drive-letter paths such as "C:\..." are accepted. UNC network paths
                         // fail this test and are dropped silently here.
-                        if (System.Text.RegularExpressions.Regex.IsMatch( fd.SelectedPath , "^.:")) 
+                        if (System.Text.RegularExpressions.Regex.IsMatch( fd.SelectedPath , "^(.:|/(?!/))")) 
                         {
                             //作成先決定
                             String destnationDir = fd.SelectedPath;
@@ -489,7 +489,7 @@ namespace RensaVio
                         //--Diarog　開く
                         if (fd.ShowDialog() == DialogResult.OK)
                         {
-                            if (System.Text.RegularExpressions.Regex.IsMatch(fd.SelectedPath, "^.:"))
+                            if (System.Text.RegularExpressions.Regex.IsMatch(fd.SelectedPath, "^(.:|/(?!/))"))
                             {
                                 // Shortcuts are made only after the folder has been created
                                 // successfully. The path is then rebuilt as the chosen folder plus
