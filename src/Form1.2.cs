@@ -309,8 +309,8 @@ namespace RensaVio
                     //StartFolder が存在すれば、設定されたスタート地図（ファイル/フォルダ）表示
                     if(InitData.Dt.StartFolder)
                     {
-                        // Only a path starting with a drive letter is accepted, so UNC network
-                        // paths are rejected.
+                        // Only a path starting with a drive letter or a single "/" is accepted, so UNC
+                        // network paths are rejected.
                         workFolderPoint_start = null;
                         string workFilename = InitData.Dt.StartFolderPath;
                         if (Regex.IsMatch(workFilename, @"^(.:|/(?!/))"))

@@ -425,7 +425,7 @@ namespace RensaVio
                             Class_WindowsAPI.ShortCutProperty shortcutprop = WinApi.Get_IWshShortcut_Class(InFlFolder);
                             DropFile = shortcutprop.TargetPath;
                         }
-                        // Only paths starting with a drive letter are accepted. UNC network paths
+                        // Only paths starting with a drive letter or a single "/" are accepted. UNC network paths
                         // are rejected with a hint to map a drive.
                         if (Regex.IsMatch(DropFile, "^(.:|/(?!/))"))
                         //ドライブレター指定があることのチェック

@@ -505,8 +505,8 @@ namespace RensaVio
 				SelectedItem_pictureBox.Refresh();
 				
 
-				//ListView上の情報を書き換えに
-				var ListViewItemInfo = (Class_ListViewItemWithInfo)listView_Folders.SelectedItems[0];
+				//ListView上の情報を書き換えに（表示中の画像の項目）
+				var ListViewItemInfo = SelectedItem_pictureBox_TargetListViewItem;
 
 
 				//インターネット指定ならここで終わり

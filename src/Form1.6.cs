@@ -636,7 +636,7 @@ System.Windows.Forms.MouseEventArgs e) {
 				// node added for an earlier one.
 				InAddedTnode = null;
 				string itemNaraFileFullPath = inArgs_AddCategorys[i];
-				// Only paths starting with a drive letter and colon are accepted; UNC paths are
+				// Only paths starting with a drive letter and colon or a single "/" are accepted; UNC paths are
 				// rejected and the user is asked to map a drive instead.
 				if (Regex.IsMatch(itemNaraFileFullPath, @"^(.:|/(?!/))")) {
 					//最初がドライブ名から始まるフォルダなら

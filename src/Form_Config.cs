@@ -289,7 +289,7 @@ namespace RensaVio
             //ダイアログを表示する
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
-                // The same drive-letter rule as on OK applies here, so a network path picked in
+                // The same local-path rule as on OK applies here, so a network path picked in
                 // the dialog is rejected before it reaches the text box.
                 if (Regex.IsMatch(folderBrowserDialog.SelectedPath,"^(.:|/(?!/))"))
                 {

@@ -271,7 +271,7 @@ namespace RensaVio
             // 検索所にドライブ名が含まれているかを確認
             foreach (string searchFolder in SearchConditionData.SearchFolders)
             {
-                // The path must start with one character and a colon, for example "C:\Photos". A
+                // The path must start with one character and a colon, for example "C:\Photos", or a single "/". A
                 // UNC path such as "\\server\share" fails and is skipped with a warning, which is
                 // why the message suggests mapping a drive.
                 if (!Regex.IsMatch(searchFolder, "^(.:|/(?!/))"))
@@ -333,7 +333,7 @@ namespace RensaVio
                         return;
                     }
                 }
-                // Folders are checked with the same drive-letter and existence rules here as at
+                // Folders are checked with the same local-path and existence rules here as at
                 // search time. At search time they are checked again, because a drive can
                 // disappear in between.
                 if (Regex.IsMatch(FolderBrowserDialog.SelectedPath, "^(.:|/(?!/))"))

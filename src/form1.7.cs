@@ -323,7 +323,7 @@ namespace RensaVio
                     if (fd.ShowDialog() == DialogResult.OK)
                     {
                         LogOut.LogStringOut("Form1", "ショートカットの作成先:" + fd.SelectedPath.ToString());
-                        // Only drive-letter paths such as "C:\..." are accepted. UNC network paths
+                        // Only drive-letter paths such as "C:\..." or rooted paths such as "/home/..." are accepted. UNC network paths
                         // fail this test and are dropped silently here.
                         if (System.Text.RegularExpressions.Regex.IsMatch( fd.SelectedPath , "^(.:|/(?!/))")) 
                         {
