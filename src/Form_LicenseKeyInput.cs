@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Text.RegularExpressions;
 
 namespace RensaVio
 {
@@ -75,7 +74,7 @@ namespace RensaVio
 			this.label_Title.Name = "label_Title";
 			this.label_Title.Size = new System.Drawing.Size(300, 30);
 			this.label_Title.TabIndex = 0;
-			this.label_Title.Text = "寄付のお礼にお知らせしたライセンスキー（英数字4文字×4）を入力してください。";
+			this.label_Title.Text = "寄付のお礼にお知らせしたライセンスキー（4文字×4）を入力してください。";
 			// 
 			// textBox_Key1
 			// 
@@ -214,14 +213,14 @@ namespace RensaVio
 		}
 
 		/// <summary>
-		/// 入力されたキー4つ。どれも英数字4文字（URL用キー作成で各4文字を使う）の時だけ返し、それ以外は null。
+		/// 入力されたキー4つ。どれも4文字（URL用キー作成で各4文字を使う）の時だけ返し、それ以外は null。
 		/// </summary>
 		private string[] GetInputKeyArray()
 		{
 			string[] keyArray = { textBox_Key1.Text, textBox_Key2.Text, textBox_Key3.Text, textBox_Key4.Text };
 			foreach (string key in keyArray)
 			{
-				if (!Regex.IsMatch(key, "^[0-9A-Za-z]{4}$"))
+				if (key.Length < 4)
 				{
 					return null;
 				}

@@ -17,31 +17,6 @@ namespace RensaVio.Tests
             return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
         }
 
-        /// <summary>
-        /// Builds the main window. Form1() re-reads the command line and replaces CheckOs/LogOut;
-        /// the statics TestEnv set are put back so the data folder stays the test's.
-        /// </summary>
-        private static Form1 NewForm1()
-        {
-            TestEnv.Init();
-            Form1.struct_CmdLineOption opt = Form1.CmdLineOption;
-            Class_CheckOs os = Form1.CheckOs;
-            Class_LogOut log = Form1.LogOut;
-            string programData = Environment.GetEnvironmentVariable("ProgramData");
-            Environment.SetEnvironmentVariable("ProgramData", TestEnv.NewDir("programdata"));
-            try
-            {
-                return new Form1();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("ProgramData", programData);
-                Form1.CmdLineOption = opt;
-                Form1.CheckOs = os;
-                Form1.LogOut = log;
-            }
-        }
-
         [Fact]
         public void PasteLoopStopsWhenProgressWindowIsAborted()
         {
@@ -57,7 +32,7 @@ namespace RensaVio.Tests
             data.SetData("Preferred DropEffect", new MemoryStream(new byte[] { (byte)(DragDropEffects.Copy | DragDropEffects.Link), 0, 0, 0 }));
             Clipboard.SetDataObject(data);
 
-            using (Form1 form1 = NewForm1())
+            using (Form1 form1 = TestEnv.NewForm1())
             using (Timer timer = new Timer { Interval = 10 })
             {
                 string subMsgAtMessage = null;

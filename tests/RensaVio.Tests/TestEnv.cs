@@ -50,6 +50,31 @@ namespace RensaVio.Tests
             return dataDir;
         }
 
+        /// <summary>
+        /// Builds the main window. Form1() re-reads the command line and replaces CheckOs/LogOut;
+        /// the statics TestEnv set are put back so the data folder stays the test's.
+        /// </summary>
+        public static Form1 NewForm1()
+        {
+            TestEnv.Init();
+            Form1.struct_CmdLineOption opt = Form1.CmdLineOption;
+            Class_CheckOs os = Form1.CheckOs;
+            Class_LogOut log = Form1.LogOut;
+            string programData = Environment.GetEnvironmentVariable("ProgramData");
+            Environment.SetEnvironmentVariable("ProgramData", TestEnv.NewDir("programdata"));
+            try
+            {
+                return new Form1();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ProgramData", programData);
+                Form1.CmdLineOption = opt;
+                Form1.CheckOs = os;
+                Form1.LogOut = log;
+            }
+        }
+
         public static string NewDir(string name)
         {
             string dir = Path.Combine(Path.GetTempPath(), "rensavio-test-" + Guid.NewGuid().ToString("N").Substring(0, 8), name);
