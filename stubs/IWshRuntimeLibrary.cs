@@ -123,7 +123,7 @@ namespace IWshRuntimeLibrary
             w.Write(0);                                  // FileSize
             w.Write(0);                                  // IconIndex
             w.Write(this.WindowStyle);                   // ShowCommand
-            w.Write(new byte[10]);                       // HotKey, reserved
+            w.Write(new byte[12]);                       // HotKey, reserved
             // LinkInfo: header of 0x24 bytes, a minimal VolumeID, the path in ANSI and Unicode form.
             byte[] ansi = Encoding.UTF8.GetBytes(TargetPath + "\0");
             byte[] wide = Encoding.Unicode.GetBytes(TargetPath + "\0");
