@@ -297,6 +297,11 @@ namespace RensaVio
 
                 //所有フォームとして表示した待ちダイアログも閉じる（Mono は所有者と一緒に閉じない）
                 Form_WaitDialog.Close();
+                //隠れたまま残ったフォーム（Mono の印刷状況ウィンドウなど）も閉じる。表示中の別ウインドウはそのまま
+                foreach (Form leftForm in new System.Collections.Generic.List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    if (leftForm != this && !leftForm.Visible) leftForm.Close();
+                }
             }
             catch (Exception message)
             {

@@ -585,6 +585,8 @@ namespace RensaVio {
                         return;
                     }
                 }
+                //プレビューが残した印刷コントローラではなく、プリンタへ出力する（Mono のプレビューは元に戻さない）
+                printDoc.PrintController = new StandardPrintController();
                 printDoc.Print();
             }
         }
