@@ -1035,7 +1035,7 @@ namespace RensaVio
                             // The folder column shows the path relative to the tree node's folder.
                             // Example: root C:\Photos and file folder C:\Photos\2010\Trip give
                             // "2010\Trip", and files in the root itself give "".
-                            inItems[columnName_dic[TitleFolderName]] = file.FileInfo.DirectoryName.Replace(inTnode.RealFullPath, "").TrimStart(new char[] { '\\' });
+                            inItems[columnName_dic[TitleFolderName]] = file.FileInfo.DirectoryName.Replace(inTnode.RealFullPath, "").TrimStart(new char[] { '\\', Path.DirectorySeparatorChar });
                         }
                         else if (inCategoryType == class_TreeNodeWithInfo.enum_CategoryType.Search)
                         {
@@ -1208,7 +1208,7 @@ namespace RensaVio
             // coordinate cells read as "" and not null.
             for (int i = 0; i < columnName_list.Length; i++) inItems[i] = "";
             inItems[columnName_dic[TitleFileName]] = file.FileInfo.Name.ToString();
-            inItems[columnName_dic[TitleFolderName]] = file.FileInfo.DirectoryName.Replace(inTnode.RealFullPath, "").TrimStart(new char[] { '\\' });
+            inItems[columnName_dic[TitleFolderName]] = file.FileInfo.DirectoryName.Replace(inTnode.RealFullPath, "").TrimStart(new char[] { '\\', Path.DirectorySeparatorChar });
             inItems[columnName_dic[TitleType]] = Form1.WinApi.GetTypeName(file.FileInfo.FullName);
             inItems[columnName_dic[TitleLastWriteTime]] = file.FileInfo.LastWriteTime.ToString();
 

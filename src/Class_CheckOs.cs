@@ -34,7 +34,7 @@ namespace RensaVio
         // This is the process working directory, which need not be the program folder.
         curDir = Directory.GetCurrentDirectory();
         if (osInfo.Version.Major >= 6 && !Form1.CmdLineOption.OptP) {
-          InitSaveDir = Environment.GetEnvironmentVariable("ProgramData") + @"\rensaVio";
+          InitSaveDir = Environment.GetEnvironmentVariable("ProgramData") + Path.DirectorySeparatorChar + "rensaVio";
           try {
             if (!Directory.Exists(InitSaveDir)) {
               Directory.CreateDirectory(InitSaveDir);
@@ -49,8 +49,8 @@ namespace RensaVio
               } else {
                 // A folder is copied only when the target is missing. Existing data is never
                 // overwritten, and an existing folder is not refreshed.
-                if (!System.IO.Directory.Exists(InitSaveDir + "\\" + Path.GetFileName(dir))) {
-                  Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(dir, InitSaveDir + "\\" + Path.GetFileName(dir));
+                if (!System.IO.Directory.Exists(Path.Combine(InitSaveDir, Path.GetFileName(dir)))) {
+                  Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(dir, Path.Combine(InitSaveDir, Path.GetFileName(dir)));
                 }
               }
             }

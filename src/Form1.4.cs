@@ -499,8 +499,10 @@ namespace RensaVio
 			//画像があれば
 			if (SelectedItem_pictureBox.Image != null)
 			{
-				//回転
-				SelectedItem_pictureBox.Image.RotateFlip(inRotateFlipType);
+				//回転 (a copy is turned: turning the drawn image in place crashes libgdiplus)
+				Bitmap turned = new Bitmap(SelectedItem_pictureBox.Image);
+				turned.RotateFlip(inRotateFlipType);
+				SelectedItem_pictureBox.Image = turned;
 				//画面を変更
 				SelectedItem_pictureBox.Refresh();
 				

@@ -591,11 +591,11 @@ System.Windows.Forms.MouseEventArgs e) {
 		private Form1.struct_CmdLineOption Check_CmdLineOption(string[] args, int inArgs_AddCategorysStart) {
 			Form1.struct_CmdLineOption CmdLineOpt = new Form1.struct_CmdLineOption(false);
 			// Options are read only when there are at least two arguments, and only from the
-			// argument at inArgs_AddCategorysStart when it begins with "/". Letters are matched in
-			// either case, so "/bL" sets both B and L.
+			// argument at inArgs_AddCategorysStart when it is "/" followed by the letters B, L, P, N
+			// alone, so a path such as "/home/me" is not an option. Letters are matched in either
+			// case, so "/bL" sets both B and L.
 			if (args.Length > 1) {
-				// An empty argument at this index would make Substring throw.
-				if (args[inArgs_AddCategorysStart].Substring(0, 1) == "/") {
+				if (Regex.IsMatch(args[inArgs_AddCategorysStart], "^/[BLPN]+$", RegexOptions.IgnoreCase)) {
 					string OptStr = args[inArgs_AddCategorysStart].Substring(1, args[inArgs_AddCategorysStart].Length - 1);
 					CmdLineOpt.ExistCmdLineOpt = true;
 					if ((OptStr.Contains("B") == true) || (OptStr.Contains("b") == true)) {

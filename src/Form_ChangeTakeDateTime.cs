@@ -251,8 +251,8 @@ namespace RensaVio
 				return;
 			}
 
-			//編集済みのセルでなければ、処理しない
-			if (!dgv.IsCurrentCellDirty)
+			//編集済みのセルでなければ、処理しない (a cell not in edit mode; Mono never reports it dirty here)
+			if (!dgv.IsCurrentCellInEditMode)
 			{
 				return;
 			}

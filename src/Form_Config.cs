@@ -239,8 +239,8 @@ namespace RensaVio
         /// <param name="e"></param>
         private void Click_Cancel_button(object sender, EventArgs e)
         {
-            // Disposing without setting FeedBackMode means nothing is written back.
-            this.Dispose();
+            // Closing without setting FeedBackMode means nothing is written back.
+            this.Close();
         }
 
         /// <summary>

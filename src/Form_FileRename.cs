@@ -226,7 +226,8 @@ namespace RensaVio
             DataGridView dataGridView = (System.Windows.Forms.DataGridView)sender;
 
             //入力がキャンセルされた時(Escキーを押した時）は、何もしない
-            if (e.RowIndex == dataGridView.NewRowIndex || dataGridView.IsCurrentCellDirty == false)
+            // (the cell has then left edit mode; Mono never reports a typed cell as dirty here)
+            if (e.RowIndex == dataGridView.NewRowIndex || dataGridView.IsCurrentCellInEditMode == false)
             {
                 return;
             }

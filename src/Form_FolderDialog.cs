@@ -26,6 +26,8 @@ namespace RensaVio
     private string imgKeyFolder = "Folder";
     private string imgKeySelectFolder = "SelectFolder";
     private Pen SelectedIconPen = new Pen(Brushes.Blue, 4);
+    // The tree joins folder names with the system's separator ("\" on Windows).
+    private static readonly string Sep = Path.DirectorySeparatorChar.ToString();
 
     // TreeView選択時、イベントを無効に出来ないので、フラグにて制限
     private bool Enable_AfterSelectEvent = false;
@@ -46,7 +48,7 @@ namespace RensaVio
     {
       // A drive node's text already ends in "\", and FullPath adds another, so "C:\\Data" is
       // collapsed to "C:\Data".
-      SelectedPath = Folder_TreeView.SelectedNode.FullPath.Replace(@"\\", @"\");
+      SelectedPath = Folder_TreeView.SelectedNode.FullPath.Replace(Sep + Sep, Sep);
       DialogResult = DialogResult.OK;
       Close();
     }
@@ -58,6 +60,7 @@ namespace RensaVio
       NewFolderButton.Visible = ShowNewFolderButton;
      
       Folder_TreeView.ImageList = imgIconList;
+      Folder_TreeView.PathSeparator = Sep;
       // Building and pre-selecting the tree fires AfterSelect. The flag keeps those events from
       // overwriting SelectedPath.
       Enable_AfterSelectEvent = false;
@@ -108,11 +111,11 @@ namespace RensaVio
       try {
         // "C:\Data\A" splits into "C:", "Data", "A". The first part is matched against the drive
         // text "C:\". The loop stops at the first part that has no matching child.
-        string[] tmpPath = SelectedPath.Split('\\');
+        string[] tmpPath = SelectedPath.Split(Path.DirectorySeparatorChar);
         // This placeholder has empty text, so an empty Text below means no drive matched.
         TreeNode tmpNode = new TreeNode();
         foreach (TreeNode vn in Folder_TreeView.Nodes) {
-          if (vn.Text == tmpPath[0] + @"\") {
+          if (vn.Text == tmpPath[0] + Sep) {
             tmpNode = vn;
             tmpNode.Expand();
             break;
@@ -136,7 +139,7 @@ namespace RensaVio
         // Clearing first drops the "dummy" placeholder and stale entries, so each expand shows the
         // folders currently on disk.
         vnode.Nodes.Clear();
-        DirectoryInfo vpath = new DirectoryInfo(vnode.FullPath);
+        DirectoryInfo vpath = new DirectoryInfo(vnode.FullPath.Replace(Sep + Sep, Sep));
         if (vpath.Exists) {
           DirectoryInfo[] vDirs = vpath.GetDirectories();
           foreach (DirectoryInfo vDir in vDirs) {
@@ -196,7 +199,7 @@ namespace RensaVio
       // 初期化中は、処理なし
       if (Enable_AfterSelectEvent) {
         // Uses the same doubled-backslash collapse as OK.
-        SelectedPath= e.Node.FullPath.Replace(@"\\", @"\");
+        SelectedPath= e.Node.FullPath.Replace(Sep + Sep, Sep);
       }
     }
 
@@ -209,7 +212,7 @@ namespace RensaVio
       // ノード展開
       tmpParentNode.Expand();
       // フォルダ名設定
-      TreeNode newNode = tmpParentNode.Nodes.Add(Class_EtcLib.GetAddNoFileName("新しいフォルダー", tmpParentNode.FullPath.Replace(@"\\", @"\")));
+      TreeNode newNode = tmpParentNode.Nodes.Add(Class_EtcLib.GetAddNoFileName("新しいフォルダー", tmpParentNode.FullPath.Replace(Sep + Sep, Sep)));
       // フォルダアイコン設定
       newNode.ImageKey = imgKeyFolder;
       newNode.StateImageKey = imgKeyFolder;
@@ -257,9 +260,9 @@ namespace RensaVio
       string vfile = "";
       if (e.Node.Parent != null) {
         // A parent "C:\\Data" becomes "C:\Data", giving "C:\Data\" plus the name.
-        vfile = e.Node.Parent.FullPath.Replace(@"\\", @"\");
+        vfile = e.Node.Parent.FullPath.Replace(Sep + Sep, Sep);
       }
-      vfile = vfile + @"\" + strPath;
+      vfile = Path.Combine(vfile, strPath);
       //既にファイルまたはフォルダが存在していたら保存処理実施できない
       try {
         // The sibling check above is case-sensitive, so this disk check also catches names that

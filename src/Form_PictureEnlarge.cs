@@ -400,9 +400,10 @@ namespace RensaVio
             {
                 System.Threading.Monitor.Enter(this.KeyOperateLockObject, ref lockTaken);
 
-                // Form.ActiveForm is null when no window of this application is active, so the key
-                // handling assumes one of the application's forms has focus.
-                String activeFormName = System.Windows.Forms.Form.ActiveForm.Name;
+                // Form.ActiveForm can be null while one of this window's forms has the key (Mono);
+                // the key is then handled as this window's own.
+                Form activeForm = System.Windows.Forms.Form.ActiveForm;
+                String activeFormName = activeForm != null ? activeForm.Name : this.Name;
 
                 if (activeFormName == this.Name)
                 {
@@ -591,12 +592,13 @@ namespace RensaVio
         /// <param name="inRotateFlipType">回転種別</param>
         private void RotatePicture(RotateFlipType inRotateFlipType)
         {
-            // RotateFlip changes the bitmap in place, so the rotation is lost when the next photo
-            // loads. Refresh is needed because the PictureBox does not repaint after an in-place
-            // change.
+            // A copy of the shown bitmap is turned (turning the drawn image in place crashes
+            // libgdiplus), so the rotation is lost when the next photo loads.
             if (this.PicureEnlarge_pictureBox.Image != null)
             {
-                this.PicureEnlarge_pictureBox.Image.RotateFlip(inRotateFlipType);
+                Bitmap turned = new Bitmap(this.PicureEnlarge_pictureBox.Image);
+                turned.RotateFlip(inRotateFlipType);
+                this.PicureEnlarge_pictureBox.Image = turned;
                 this.PicureEnlarge_pictureBox.Refresh();
             }
         }

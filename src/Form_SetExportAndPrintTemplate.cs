@@ -664,7 +664,7 @@ namespace RensaVio
             {
                 try
                 {
-                    Process.Start(HtmlPath);
+                    Process.Start("xdg-open", "\"" + HtmlPath + "\"");
                 }
                 catch (Exception ex)
                 {

@@ -338,7 +338,7 @@ namespace RensaVio
                                 // foreach でルートフォルダを取得
                                 class_TreeNodeWithInfo tnode_parent = null;
 
-                                // Picks the Dir root whose path plus "\" prefixes the destination.
+                                // Picks the Dir root whose path plus a separator prefixes the destination.
                                 // The trailing separator keeps "C:\ab" from matching the root
                                 // "C:\a". If several roots match, the last one in tree order wins.
                                 foreach (class_TreeNodeWithInfo tn in this.treeView_Folder.Nodes)
@@ -346,9 +346,9 @@ namespace RensaVio
                                     if (tn.CategoryType == class_TreeNodeWithInfo.enum_CategoryType.Dir)
                                     {
                                         // A root equal to the destination itself does not match,
-                                        // because of the added "\". In that case the destination
+                                        // because of the added separator. In that case the destination
                                         // gets a new category below.
-                                        if (destnationDir.StartsWith(tn.RealFullPath + "\\"))
+                                        if (destnationDir.StartsWith(tn.RealFullPath + Path.DirectorySeparatorChar))
                                         {
                                             tnode_parent = tn;
                                         }
@@ -377,7 +377,7 @@ namespace RensaVio
                                                 break;
                                             }
                                             //　パスの先頭が一致するノードは展開して次に行く
-                                            else if (destnationDir.StartsWith(tn.RealFullPath + "\\"))
+                                            else if (destnationDir.StartsWith(tn.RealFullPath + Path.DirectorySeparatorChar))
                                             {
                                                 tn.Expand();
                                                 nextNode = tn;

@@ -1,6 +1,6 @@
 // Stand-in for Internet Explorer's automation classes (SHDocVw, a Windows COM library that does not
-// exist under Mono). InternetExplorer hands the page to the desktop's browser through
-// Process.Start (xdg-open here); a POST body cannot be handed on and is dropped. The window it opens
+// exist under Mono). InternetExplorer hands the page to the desktop's browser through xdg-open
+// (Mono cannot shell-open a URL); a POST body cannot be handed on and is dropped. The window it opens
 // is not this object's, so Visible falls back to false once the page is handed on.
 namespace SHDocVw
 {
@@ -25,7 +25,7 @@ namespace SHDocVw
         {
             try
             {
-                Process.Start(Convert.ToString(URL));
+                Process.Start("xdg-open", "\"" + Convert.ToString(URL) + "\"");
             }
             catch (System.ComponentModel.Win32Exception er)
             {

@@ -135,6 +135,13 @@ namespace RensaVio.Tests
                 File.Delete(old);
             }
             Class_FileManager fm = Photos(TestEnv.NewDir("print_photos"), "p.jpg");
+            // the desktop's opener, logging what it is handed
+            string bin = TestEnv.NewDir("bin");
+            string opened = Path.Combine(bin, "opened.txt");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + ".tmp; mv " + opened + ".tmp " + opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
 
             using (new MessageCatcher())
             {
@@ -144,9 +151,12 @@ namespace RensaVio.Tests
                 });
                 Assert.Equal(DialogResult.OK, result);
             }
+            Environment.SetEnvironmentVariable("PATH", path);
 
             string[] printed = Directory.GetFiles(temp, Form1.InitData.Dt.TempFileHead_TemplatePrint + "*.html");
             Assert.Single(printed);
+            for (int i = 0; i < 50 && !File.Exists(opened); i++) System.Threading.Thread.Sleep(100);
+            Assert.Equal(printed[0] + "\n", File.ReadAllText(opened));
             string html = File.ReadAllText(printed[0]);
             Assert.Contains("<h2>印刷テスト</h2>", html);
             Assert.Contains("<td>1</td>", html);

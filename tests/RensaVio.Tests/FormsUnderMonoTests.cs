@@ -1,0 +1,110 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RensaVio.Tests
+{
+    /// <summary>
+    /// Issue 12: jobs whose code is complete but that hung or ended the program under Mono.
+    /// </summary>
+    public class FormsUnderMonoTests
+    {
+        private static object CallPrivate(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        [Fact]
+        public void ConfigCancelLeavesTheMainWindowUsable()
+        {
+            using (Form1 form1 = TestEnv.NewForm1())
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                // the main window as the user sees it, without the start's checks and listing
+                form1.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form1, "Form1_Shown");
+                form1.Show();
+                Form_Config config = null;
+                timer.Tick += (s, e) =>
+                {
+                    config = Application.OpenForms.OfType<Form_Config>().FirstOrDefault();
+                    if (config != null)
+                    {
+                        timer.Stop();
+                        ((Button)config.Controls.Find("Cancel_button", true)[0]).PerformClick();
+                    }
+                };
+                timer.Start();
+                CallPrivate(form1, "Show_Form_Config_Dialog");
+
+                Assert.NotNull(config);
+                Assert.True(form1.Enabled);
+                Assert.True(form1.CanFocus);
+            }
+        }
+
+        [Fact]
+        public void KeyHandedOnWhenNoFormIsActiveIsHandled()
+        {
+            TestEnv.Init();
+            string jpg = TestEnv.MakeJpeg(Path.Combine(TestEnv.NewDir("keys"), "p.jpg"));
+            using (Form_PictureEnlarge enlarge = new Form_PictureEnlarge(new Class_FileJpgInfo(jpg, Form1.InitData)))
+            {
+                Assert.Null(Form.ActiveForm);
+                enlarge.KeyDownProcess_Excute(Keys.H);
+                Assert.True(enlarge.KeyMenuShow);
+                Application.OpenForms.OfType<Form_KeyMenu_Form_PictureEnlarge>().ToList().ForEach(f => f.Close());
+            }
+        }
+
+        [Fact]
+        public void FullScreenTurnsADrawnColourPhoto()
+        {
+            TestEnv.Init();
+            string jpg = TestEnv.MakeJpeg(Path.Combine(TestEnv.NewDir("turn"), "colour.jpg"), 64, 48);
+            using (Form_PictureEnlarge enlarge = new Form_PictureEnlarge(new Class_FileJpgInfo(jpg, Form1.InitData)))
+            {
+                enlarge.Show();
+                PictureBox box = (PictureBox)enlarge.Controls.Find("PicureEnlarge_pictureBox", true)[0];
+                box.Refresh();
+                Application.DoEvents();
+
+                CallPrivate(enlarge, "Click_Rrotate_ToolStripMenuItem", null, EventArgs.Empty);
+                box.Refresh();
+
+                Assert.Equal(new Size(48, 64), box.Image.Size);
+            }
+        }
+
+        [Fact]
+        public void RenameGridRefusesAChangedExtension()
+        {
+            Form1 mainForm = LinuxPathTests.MainForm();
+            string dir = TestEnv.NewDir("rename");
+            TestEnv.MakeJpeg(Path.Combine(dir, "p4.jpg"));
+            Form1.CategoryManager.addListView(Form1.CategoryManager.addFileDirCategory(dir, class_TreeNodeWithInfo.enum_CategoryType.Dir));
+            ListView list = LinuxPathTests.List();
+            list.Items[0].Selected = true;
+
+            using (Form_FileRename rename = new Form_FileRename(list, mainForm))
+            using (Timer closer = new Timer { Interval = 100 })
+            {
+                // answers the warning message box
+                closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1) && !(f is Form_FileRename)).ToList()) f.Close(); };
+                closer.Start();
+                rename.Show();
+                DataGridView grid = (DataGridView)rename.Controls.Find("Rename_dataGridView", true)[0];
+                grid.CurrentCell = grid[5, 0];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "bad2.gif";
+                grid.EndEdit();
+
+                Assert.Equal("拡張子の変更はできません。", grid.Rows[0].ErrorText);
+                Assert.Equal("p4.jpg", grid[5, 0].Value);
+            }
+        }
+    }
+}
