@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,11 +12,6 @@ namespace RensaVio.Tests
     /// </summary>
     public class FormsUnderMonoTests
     {
-        private static object CallPrivate(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
-        }
-
         [Fact]
         public void ConfigCancelLeavesTheMainWindowUsable()
         {
@@ -38,7 +32,7 @@ namespace RensaVio.Tests
                     }
                 };
                 timer.Start();
-                CallPrivate(form1, "Show_Form_Config_Dialog");
+                SmallFormsTests.CallPrivate(form1, "Show_Form_Config_Dialog");
 
                 Assert.NotNull(config);
                 Assert.True(form1.Enabled);
@@ -72,7 +66,7 @@ namespace RensaVio.Tests
                 box.Refresh();
                 Application.DoEvents();
 
-                CallPrivate(enlarge, "Click_Rrotate_ToolStripMenuItem", null, EventArgs.Empty);
+                SmallFormsTests.CallPrivate(enlarge, "Click_Rrotate_ToolStripMenuItem", null, EventArgs.Empty);
                 box.Refresh();
 
                 Assert.Equal(new Size(48, 64), box.Image.Size);

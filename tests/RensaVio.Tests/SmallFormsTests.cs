@@ -12,7 +12,7 @@ namespace RensaVio.Tests
     /// </summary>
     public class SmallFormsTests
     {
-        private static object CallPrivate(object target, string method, params object[] args)
+        internal static object CallPrivate(object target, string method, params object[] args)
         {
             return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
         }
