@@ -29,6 +29,13 @@ namespace RensaVio
     // The tree joins folder names with the system's separator ("\" on Windows).
     private static readonly string Sep = Path.DirectorySeparatorChar.ToString();
 
+    // A node's folder: a drive's text already ends in the separator and FullPath adds another, so
+    // "C:\\Data" is collapsed to "C:\Data" ("//tmp" to "/tmp").
+    private static string NodePath(TreeNode node)
+    {
+      return node.FullPath.Replace(Sep + Sep, Sep);
+    }
+
     // TreeView選択時、イベントを無効に出来ないので、フラグにて制限
     private bool Enable_AfterSelectEvent = false;
     private bool Enable_BeforeExpandEvent = true;
@@ -46,9 +53,7 @@ namespace RensaVio
     // OK
     private void btnOK_Click(System.Object sender, System.EventArgs e)
     {
-      // A drive node's text already ends in "\", and FullPath adds another, so "C:\\Data" is
-      // collapsed to "C:\Data".
-      SelectedPath = Folder_TreeView.SelectedNode.FullPath.Replace(Sep + Sep, Sep);
+      SelectedPath = NodePath(Folder_TreeView.SelectedNode);
       DialogResult = DialogResult.OK;
       Close();
     }
@@ -139,7 +144,7 @@ namespace RensaVio
         // Clearing first drops the "dummy" placeholder and stale entries, so each expand shows the
         // folders currently on disk.
         vnode.Nodes.Clear();
-        DirectoryInfo vpath = new DirectoryInfo(vnode.FullPath.Replace(Sep + Sep, Sep));
+        DirectoryInfo vpath = new DirectoryInfo(NodePath(vnode));
         if (vpath.Exists) {
           DirectoryInfo[] vDirs = vpath.GetDirectories();
           foreach (DirectoryInfo vDir in vDirs) {
@@ -198,8 +203,7 @@ namespace RensaVio
     {
       // 初期化中は、処理なし
       if (Enable_AfterSelectEvent) {
-        // Uses the same doubled-backslash collapse as OK.
-        SelectedPath= e.Node.FullPath.Replace(Sep + Sep, Sep);
+        SelectedPath= NodePath(e.Node);
       }
     }
 
@@ -212,7 +216,7 @@ namespace RensaVio
       // ノード展開
       tmpParentNode.Expand();
       // フォルダ名設定
-      TreeNode newNode = tmpParentNode.Nodes.Add(Class_EtcLib.GetAddNoFileName("新しいフォルダー", tmpParentNode.FullPath.Replace(Sep + Sep, Sep)));
+      TreeNode newNode = tmpParentNode.Nodes.Add(Class_EtcLib.GetAddNoFileName("新しいフォルダー", NodePath(tmpParentNode)));
       // フォルダアイコン設定
       newNode.ImageKey = imgKeyFolder;
       newNode.StateImageKey = imgKeyFolder;
@@ -259,8 +263,7 @@ namespace RensaVio
       //フォルダ全域パス作成
       string vfile = "";
       if (e.Node.Parent != null) {
-        // A parent "C:\\Data" becomes "C:\Data", giving "C:\Data\" plus the name.
-        vfile = e.Node.Parent.FullPath.Replace(Sep + Sep, Sep);
+        vfile = NodePath(e.Node.Parent);
       }
       vfile = Path.Combine(vfile, strPath);
       //既にファイルまたはフォルダが存在していたら保存処理実施できない
