@@ -463,7 +463,7 @@ namespace RensaVio
                 if (string.Equals(e.Url.Scheme, Uri.UriSchemeHttp, StringComparison.OrdinalIgnoreCase)
                     || string.Equals(e.Url.Scheme, Uri.UriSchemeHttps, StringComparison.OrdinalIgnoreCase))
                 {
-                    System.Diagnostics.Process.Start(navigateUrl);
+                    Class_EtcLib.ShellOpen(navigateUrl);
                     Form1.LogOut.LogStringOut("Class_BrowserManger", "ブラウザの" + navigateUrl + "への移動をキャンセルし、外部オープン");
                 }
                 else

@@ -613,7 +613,7 @@ namespace RensaVio
                 // or file paths from the server are never run by the shell.
                 if (Uri.TryCreate(UrlStr, UriKind.Absolute, out LinkUri) && (LinkUri.Scheme == Uri.UriSchemeHttp || LinkUri.Scheme == Uri.UriSchemeHttps))
                 {
-                    Process.Start(UrlStr);
+                    Class_EtcLib.ShellOpen(UrlStr);
                 }
 
             }

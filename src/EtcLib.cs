@@ -79,5 +79,20 @@ namespace RensaVio
             // when "a.jpg" already exists there.
             return Path.GetFileName(GetAddNoPath(Path.Combine(TargetPath, CheckFileName)));
         }
+
+        /// <summary>
+        /// ファイルや URL を既定のアプリケーションで開く。Mono ではシェルで開けないので xdg-open に渡す。
+        /// </summary>
+        public static void ShellOpen(string PathOrUrl)
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + PathOrUrl + "\"");
+            }
+            else
+            {
+                System.Diagnostics.Process.Start(PathOrUrl);
+            }
+        }
     }
 }

@@ -245,7 +245,7 @@ namespace RensaVio
                             // The file is opened with whatever application is associated with its
                             // extension. A failure is logged and reported, and the loop goes on
                             // with the next item.
-                            System.Diagnostics.Process.Start(item.FileJpgInfo.FileInfo.FullName);//拡張子で指定されたソフトで開く
+                            Class_EtcLib.ShellOpen(item.FileJpgInfo.FileInfo.FullName);//拡張子で指定されたソフトで開く
                         }
                         catch (Exception message)
                         {
@@ -260,7 +260,7 @@ namespace RensaVio
                     try
                     {
                         //ホームページ                                                   
-                        System.Diagnostics.Process.Start(item.FileJpgInfo.UriInfo.UriData.AbsoluteUri);
+                        Class_EtcLib.ShellOpen(item.FileJpgInfo.UriInfo.UriData.AbsoluteUri);
                     }
                     catch (Exception message)
                     {

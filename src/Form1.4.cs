@@ -700,7 +700,7 @@ namespace RensaVio
 		/// <param name="e"></param>
 		private void Click_HelpPage_HToolStripMenuItem(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start(InitData.Dt.HelpUrl);
+			Class_EtcLib.ShellOpen(InitData.Dt.HelpUrl);
 		}
 
 		
@@ -711,7 +711,7 @@ namespace RensaVio
 		/// <param name="e"></param>
 		private void Click_Help_toolStripButton(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start(InitData.Dt.HelpUrl);
+			Class_EtcLib.ShellOpen(InitData.Dt.HelpUrl);
 		}
 		
 
@@ -1283,7 +1283,7 @@ namespace RensaVio
 					// Web page groups are opened at their saved page URL instead of in Explorer.
 					Class_GetInterNetData.InterNetData tmpInetData = treeView_Folder_RightMouseSelectedNode.InterNetData;
 					string tmpUrlWork = tmpInetData.PageData.Url;
-					System.Diagnostics.Process.Start(tmpUrlWork);
+					Class_EtcLib.ShellOpen(tmpUrlWork);
 				}
 				else
 				{
@@ -1305,7 +1305,7 @@ namespace RensaVio
 				if (((Class_ListViewItemWithInfo)item).FileJpgInfo.FileLocation == Class_FileJpgInfo.enumFileLocation.Inet)
 				{
 					string tmpUrlWork = ((Class_ListViewItemWithInfo)item).FileJpgInfo.UriInfo.UriData.OriginalString;
-					System.Diagnostics.Process.Start(tmpUrlWork);
+					Class_EtcLib.ShellOpen(tmpUrlWork);
 				}
 				else if (((Class_ListViewItemWithInfo)item).FileJpgInfo.FileLocation == Class_FileJpgInfo.enumFileLocation.Disk)
 				{

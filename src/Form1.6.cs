@@ -547,7 +547,7 @@ System.Windows.Forms.MouseEventArgs e) {
 
 		///<summary>使い方メニュー</summary>
 		void Click_Knowledge_HtoolStripMenuItem(object sender, EventArgs e) {
-			System.Diagnostics.Process.Start(InitData.Dt.KnowledgeUrl);
+			Class_EtcLib.ShellOpen(InitData.Dt.KnowledgeUrl);
 		}
 		/// <summary>
 		/// 実際にある物理ファイルのプロパティを表示させる
@@ -566,7 +566,7 @@ System.Windows.Forms.MouseEventArgs e) {
 			if (SelectedItem_pictureBox_TargetListViewItem.FileJpgInfo.FileLocation == Class_FileJpgInfo.enumFileLocation.Inet) {
 				//ネットの場合
 				string NowOnPictureUri = SelectedItem_pictureBox_TargetListViewItem.FileJpgInfo.UriInfo.UriData.OriginalString;
-				Process.Start(NowOnPictureUri);
+				Class_EtcLib.ShellOpen(NowOnPictureUri);
 
 			} else if (SelectedItem_pictureBox_TargetListViewItem.FileJpgInfo.FileLocation == Class_FileJpgInfo.enumFileLocation.Disk) {
 				//ネットじゃない場合

@@ -33,9 +33,9 @@ namespace RensaVio
         private void Support_linkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.Support_linkLabel.LinkVisited = true;
-            // Process.Start on a URL opens it with the shell's default handler, so this needs a
+            // ShellOpen opens the URL with the shell's default handler (xdg-open under Mono), so this needs a
             // default browser registered for the scheme.
-            System.Diagnostics.Process.Start(InitData.Dt.SupportUrl);
+            Class_EtcLib.ShellOpen(InitData.Dt.SupportUrl);
         }
 
         private void FormClosed_Form_About(object sender, FormClosedEventArgs e)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -664,7 +663,7 @@ namespace RensaVio
             {
                 try
                 {
-                    Process.Start("xdg-open", "\"" + HtmlPath + "\"");
+                    Class_EtcLib.ShellOpen(HtmlPath);
                 }
                 catch (Exception ex)
                 {

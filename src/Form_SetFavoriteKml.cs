@@ -534,7 +534,7 @@ namespace RensaVio
 		private void KmlLinkSite_linkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			KmlLinkSite_linkLabel.LinkVisited = true;
 			// This opens the configured link with the shell's default handler.
-			System.Diagnostics.Process.Start(Form1.InitData.Dt.KmlLinkSiteSiteUrl);
+			Class_EtcLib.ShellOpen(Form1.InitData.Dt.KmlLinkSiteSiteUrl);
 		}
  	}
 }

@@ -135,13 +135,7 @@ namespace RensaVio.Tests
                 File.Delete(old);
             }
             Class_FileManager fm = Photos(TestEnv.NewDir("print_photos"), "p.jpg");
-            // the desktop's opener, logging what it is handed
-            string bin = TestEnv.NewDir("bin");
-            string opened = Path.Combine(bin, "opened.txt");
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + ".tmp; mv " + opened + ".tmp " + opened + "\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            string opened = TestEnv.LoggingXdgOpen();
 
             using (new MessageCatcher())
             {
@@ -151,7 +145,6 @@ namespace RensaVio.Tests
                 });
                 Assert.Equal(DialogResult.OK, result);
             }
-            Environment.SetEnvironmentVariable("PATH", path);
 
             string[] printed = Directory.GetFiles(temp, Form1.InitData.Dt.TempFileHead_TemplatePrint + "*.html");
             Assert.Single(printed);

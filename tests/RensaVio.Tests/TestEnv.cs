@@ -96,6 +96,20 @@ namespace RensaVio.Tests
             return path;
         }
 
+        /// <summary>
+        /// Puts a logging xdg-open (the desktop's opener) first on PATH: each path or URL handed to it
+        /// becomes a line of the returned file.
+        /// </summary>
+        public static string LoggingXdgOpen()
+        {
+            string bin = NewDir("bin");
+            string log = Path.Combine(bin, "opened.txt");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + log + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return log;
+        }
+
         private static void CopyDir(string from, string to)
         {
             foreach (string dir in Directory.GetDirectories(from))
