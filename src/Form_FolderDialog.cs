@@ -71,6 +71,8 @@ namespace RensaVio
       Enable_AfterSelectEvent = false;
       InitSetDrives();
       InitSelectNode();
+      // Windows の TreeView はフォーカスを得ると先頭ノードを選択する（Mono はしない）
+      if (Folder_TreeView.SelectedNode == null && Folder_TreeView.Nodes.Count > 0) Folder_TreeView.SelectedNode = Folder_TreeView.Nodes[0];
       Enable_AfterSelectEvent = true;
     }
 

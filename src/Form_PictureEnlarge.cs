@@ -357,8 +357,8 @@ namespace RensaVio
 
             if (this.KeyMenuShow == true)
             {
-                // キーヘルプ画面は表示中の場合
-                this.Form_KeyMenu_Form_PictureEnlarge_Dialog.Close();
+                // キーヘルプ画面は表示中の場合（Mono はモーダル表示中の Close を無視するので Dispose）
+                this.Form_KeyMenu_Form_PictureEnlarge_Dialog.Dispose();
                 this.KeyMenuShow = false;
             }
 

@@ -517,7 +517,8 @@ namespace RensaVio
 					}
 				}
 
-				// 値のセット
+				// 値のセット（全行がチェックを通ったときだけ）
+				if (e.Cancel) return;
 				Form1.InitData.Dt.kmlDataArray.Clear();
 				for (int i=0; i<FavoriteKml_dataGridView.Rows.Count; i++) {
 					Class_BrowserManger.kmlData kmlData = new Class_BrowserManger.kmlData();

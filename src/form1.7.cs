@@ -493,11 +493,11 @@ namespace RensaVio
                             {
                                 // Shortcuts are made only after the folder has been created
                                 // successfully. The path is then rebuilt as the chosen folder plus
-                                // "\" plus the name.
+                                // the system separator plus the name.
                                 if (MakeFolder(inputDirName, fd.SelectedPath))
                                 {
                                     //作成先決定
-                                    String destnationDir = fd.SelectedPath + "\\" + inputDirName;
+                                    String destnationDir = fd.SelectedPath + Path.DirectorySeparatorChar + inputDirName;
 
                                     // 保管対象ファイルをFilearrayに移設
                                     //ByRef は使えない 用にコピー

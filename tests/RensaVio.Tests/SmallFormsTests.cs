@@ -152,6 +152,38 @@ namespace RensaVio.Tests
         }
 
         [Fact]
+        public void KmlListKeepsNoRefusedRowAfterCancel()
+        {
+            TestEnv.Init();
+            Form1.InitData.Dt.kmlDataArray.Clear();
+            using (Form_SetFavoriteKml form = new Form_SetFavoriteKml { KmlUrl_History = new System.Collections.Generic.List<string>() })
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                int step = 0;
+                timer.Tick += (s, e) =>
+                {
+                    Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (message != null) { message.Close(); return; }
+                    if (step++ == 0)
+                    {
+                        // a URL typed into the list, then OK: refused, and the dialog stays open
+                        ((DataGridView)form.Controls.Find("FavoriteKml_dataGridView", true)[0]).Rows.Add(true, "bad", "ftp://bad.example/k.kml");
+                        // not inside the tick: Mono fires no tick while one runs, and OK's message box waits
+                        form.BeginInvoke((Action)((Button)form.Controls.Find("OK_button", true)[0]).PerformClick);
+                    }
+                    else
+                    {
+                        form.BeginInvoke((Action)((Button)form.Controls.Find("Cancel_button", true)[0]).PerformClick);
+                    }
+                };
+                timer.Start();
+                Assert.NotEqual(DialogResult.OK, form.ShowDialog());
+                Assert.True(step >= 2);
+            }
+            Assert.Empty(Form1.InitData.Dt.kmlDataArray);
+        }
+
+        [Fact]
         public void LicenseDialogStoresTypedKeyAndRefusesShortOne()
         {
             TestEnv.Init();
