@@ -33,8 +33,8 @@ namespace RensaVio
         private void Support_linkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.Support_linkLabel.LinkVisited = true;
-            // ShellOpen opens the URL with the shell's default handler (xdg-open under Mono), so this needs a
-            // default browser registered for the scheme.
+            // ShellOpen opens the URL with the shell's default handler (xdg-open under Mono), so this
+            // needs a default browser registered for the scheme.
             Class_EtcLib.ShellOpen(InitData.Dt.SupportUrl);
         }
 
