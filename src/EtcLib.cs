@@ -87,7 +87,7 @@ namespace RensaVio
         {
             if (Type.GetType("Mono.Runtime") != null)
             {
-                System.Diagnostics.Process.Start("xdg-open", "\"" + PathOrUrl + "\"");
+                System.Diagnostics.Process.Start("xdg-open", "\"" + PathOrUrl.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"");
             }
             else
             {

@@ -563,8 +563,10 @@ namespace RensaVio
             {
                 if (this.KeyMenuShow == true)
                 {
-                    this.Form_KeyMenu_Form_PictureEnlarge_Dialog.Close();
+                    // Mono はモーダル表示中の Close を無視するので Dispose し、キーをこの画面に戻す
+                    this.Form_KeyMenu_Form_PictureEnlarge_Dialog.Dispose();
                     this.KeyMenuShow = false;
+                    this.Focus();
                 }
             }
         }
