@@ -1,11 +1,11 @@
 // Stand-in for Internet Explorer's automation classes (SHDocVw, a Windows COM library that does not
-// exist under Mono). InternetExplorer hands the page to the desktop's browser through xdg-open
-// (Mono cannot shell-open a URL); a POST body cannot be handed on and is dropped. The window it opens
-// is not this object's, so Visible falls back to false once the page is handed on.
+// exist under Mono). InternetExplorer hands the page to the desktop's browser through the program's
+// ShellOpen (xdg-open under Mono, which cannot shell-open a URL); a POST body cannot be handed on and
+// is dropped. The window it opens is not this object's, so Visible falls back to false once the page
+// is handed on.
 namespace SHDocVw
 {
     using System;
-    using System.Diagnostics;
 
     public interface IWebBrowserApp
     {
@@ -25,7 +25,7 @@ namespace SHDocVw
         {
             try
             {
-                Process.Start("xdg-open", "\"" + Convert.ToString(URL) + "\"");
+                RensaVio.Class_EtcLib.ShellOpen(Convert.ToString(URL));
             }
             catch (System.ComponentModel.Win32Exception er)
             {
