@@ -60,8 +60,11 @@ namespace RensaVio.Tests
                 Thread.Sleep(500);
                 Run("xdotool", "key Return");
                 Assert.True(WaitFor(() => Run("wmctrl", "-l").Contains(Class_InitData.realName), 60), "main window");
-                Thread.Sleep(15000);
-                Run("wmctrl", "-c " + Class_InitData.realName);
+                // closing while the start still waits for the map page leaves the process running;
+                // the full title keeps other tests' windows ("RensaVio:...") from being closed instead
+                string title = "photos - " + Class_InitData.realName;
+                Assert.True(WaitFor(() => Run("wmctrl", "-l").Contains(title), 90), "start folder listed");
+                Run("wmctrl", "-c \"" + title + "\"");
                 Assert.True(app.WaitForExit(60000), "exit");
                 Assert.Equal(0, app.ExitCode);
                 Assert.Contains("<NavigateTimeOutSec>3</NavigateTimeOutSec>", File.ReadAllText(Path.Combine(dir, "init", "init.xml")));
