@@ -294,6 +294,11 @@ namespace RensaVio
                 {
                     LogOut.LogStringOut("Form1", "ブラウザが初期表示ＵＲＬに移動できない");
                 }
+                // Closed during the map wait: the wait's message pump took the quit, so end here.
+                if (this.IsDisposed)
+                {
+                    Environment.Exit(0);
+                }
 
 
                 //起動時に移動してマップを表示するタグ

@@ -52,21 +52,20 @@ namespace RensaVio.Tests
                 ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "RensaVio.exe") + "\" /P") { UseShellExecute = false, WorkingDirectory = dir };
                 psi.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + port;
                 psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-                Process app = Process.Start(psi);
+                // first closed while the start still waits for the map page, then once the start folder
+                // is listed; -F closes only the window with this full title, not other tests' ("RensaVio:...")
+                foreach (string title in new[] { Class_InitData.realName, "photos - " + Class_InitData.realName })
+                {
+                    Process app = Process.Start(psi);
 
-                // The browser check warns once (no Internet Explorer here); OK goes on with the start.
-                Assert.True(WaitFor(() => Run("wmctrl", "-l").Contains("実行環境チェック"), 90), "browser check");
-                Run("wmctrl", "-a 実行環境チェック");
-                Thread.Sleep(500);
-                Run("xdotool", "key Return");
-                Assert.True(WaitFor(() => Run("wmctrl", "-l").Contains(Class_InitData.realName), 60), "main window");
-                // closing while the start still waits for the map page leaves the process running;
-                // the full title keeps other tests' windows ("RensaVio:...") from being closed instead
-                string title = "photos - " + Class_InitData.realName;
-                Assert.True(WaitFor(() => Run("wmctrl", "-l").Contains(title), 90), "start folder listed");
-                Run("wmctrl", "-c \"" + title + "\"");
-                Assert.True(app.WaitForExit(60000), "exit");
-                Assert.Equal(0, app.ExitCode);
+                    // The browser check warns once (no Internet Explorer here); OK goes on with the start.
+                    Assert.True(WaitFor(() => Run("wmctrl", "-l").Contains("実行環境チェック"), 90), "browser check");
+                    Run("wmctrl", "-a 実行環境チェック");
+                    Thread.Sleep(500);
+                    Run("xdotool", "key Return");
+                    Assert.True(WaitFor(() => { Run("wmctrl", "-F -c \"" + title + "\""); return app.WaitForExit(0); }, 90), "exit after closing " + title);
+                    Assert.Equal(0, app.ExitCode);
+                }
                 Assert.Contains("<NavigateTimeOutSec>3</NavigateTimeOutSec>", File.ReadAllText(Path.Combine(dir, "init", "init.xml")));
                 Assert.NotEmpty(Directory.GetFiles(Path.Combine(dir, "info")));
             }
