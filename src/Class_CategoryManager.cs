@@ -1453,9 +1453,9 @@ namespace RensaVio
                     Form1.LogOut.LogStringOut("Class_CategoryManager", SelectedItem.SubItems[columnName_dic[TitleMarker]].Text);
                     // This turns the 1-based marker text back into the zero-based marker index
                     // that the map uses. -999 is sent when the item has no marker.
-                    aInt = Int32.Parse(SelectedItem.SubItems[columnName_dic[TitleMarker]].Text) - 1;
+                    aInt = Int32.Parse(SelectedItem.SubItems[columnName_dic[TitleMarker]].Text, System.Globalization.NumberStyles.AllowThousands) - 1;
                 }
-                MainBrowser.CallManageJavaScript("MarkerDesig", aInt.ToString("N0"), MainBrowser);
+                MainBrowser.CallManageJavaScript("MarkerDesig", aInt.ToString(System.Globalization.CultureInfo.InvariantCulture), MainBrowser);
             }
             else
             {
