@@ -35,8 +35,8 @@ namespace RensaVio
 		/// </summary>
 		public void delItem (int itemIndex)
 			{
-				this.Items.Remove(Items[itemIndex]);
-				ItemObjects.Remove(ItemObjects[itemIndex]);
+				this.Items.RemoveAt(itemIndex);
+				ItemObjects.RemoveAt(itemIndex);
 			}
 	}
 }
