@@ -205,7 +205,7 @@ namespace RensaVio
                         Form1.LogOut.LogStringOut("Class_GetInterNetData", "A href " + href);
                         string innerText = em.InnerText;
                         // 既登録URLかチェックして無ければ登録する 結果に格納
-                        if (!(String.IsNullOrEmpty(href) || String.IsNullOrEmpty(innerText) || FoundedUrlDic.ContainsKey(href)))
+                        if (!(String.IsNullOrEmpty(href) || FoundedUrlDic.ContainsKey(href)))
                         {
                             // 指定ホストのURL以外は読み込み対象としない
                             Uri TargetUri = new Uri(href);
