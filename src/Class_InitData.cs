@@ -75,7 +75,7 @@ namespace RensaVio
         [XmlIgnore]
         public class_JpgInfo.IdoKeido initIdoKeido = new class_JpgInfo.IdoKeido("Non", 999, 0, 0);
         [XmlIgnore]
-        public DateTime initDateTime = DateTime.ParseExact("0001/01/01 00:00:00", "yyyy/MM/dd HH:mm:ss", null);
+        public DateTime initDateTime = DateTime.ParseExact("0001/01/01 00:00:00", "yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 
         //地図のバージョン毎にサイトから一時ファイルをダウンロードできればいいが特に必要な感じでもなく・・・
         ///<summary>ローカル地図で使用する画像枚数</summary>
