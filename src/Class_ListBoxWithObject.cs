@@ -30,13 +30,13 @@ namespace RensaVio
         }
 
         /// <summary>
-        /// Removes by the value found at the index, so with duplicate strings or duplicate objects
-        /// the first equal entry goes, which may not be the one at itemIndex.
+        /// Removes by index from both lists, so the entry at itemIndex goes even with duplicate
+        /// strings or duplicate objects.
         /// </summary>
         public void delItem(int itemIndex)
         {
-            this.Items.Remove(this.Items[itemIndex]);
-            this.ItemObjects.Remove(this.ItemObjects[itemIndex]);
+            this.Items.RemoveAt(itemIndex);
+            this.ItemObjects.RemoveAt(itemIndex);
         }
 
     }
