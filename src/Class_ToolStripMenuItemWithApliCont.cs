@@ -171,6 +171,12 @@ namespace RensaVio
                                    " での " + inAplicationData.AplicationFileName +
                                    "\n ExceptMsg:" + ex.ToString(),
                                    "外部アプリの実行", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    if (inAplicationData.EditMode)
+                    {
+                        System.IO.File.Delete(fname);
+                    }
+                    ap.Dispose();
+                    return;
                 }
 
                 //起動したアプリケーションの終了を監視する
@@ -292,9 +298,10 @@ namespace RensaVio
                                                    // move throws, the catch reports the failure.
                                                    System.IO.File.Move(inTargetPath, fname);
                                                    worklogic = (Class_BitmapFileCont.ReplaceExif(fname, inTargetPath, workbk));
-                                                   // The temp copy is deleted only after ReplaceExif
-                                                   // returns, including when it returns false.
-                                                   System.IO.File.Delete(fname);
+                                                   // The temp copy is deleted only when ReplaceExif
+                                                   // returns true; otherwise the edited file goes
+                                                   // back to the original path.
+                                                   if (worklogic) System.IO.File.Delete(fname); else System.IO.File.Move(fname, inTargetPath);
                                                }
                                                catch (Exception ex)
                                                {
@@ -346,7 +353,7 @@ namespace RensaVio
                                                    // is written to the original path.
                                                    System.IO.File.Move(inTargetPath, fname);
                                                    worklogic = (Class_BitmapFileCont.ReplaceExif(fname, inTargetPath, outdata));
-                                                   System.IO.File.Delete(fname);
+                                                   if (worklogic) System.IO.File.Delete(fname); else System.IO.File.Move(fname, inTargetPath);
                                                }
                                                catch (Exception ex)
                                                {
