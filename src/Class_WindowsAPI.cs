@@ -39,7 +39,7 @@ namespace RensaVio
         private struct SHFILEINFO
         {
             public IntPtr hIcon;
-            public IntPtr iIcon;
+            public int iIcon;
             public uint dwAttributes;
             [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
             public string szDisplayName;
@@ -311,7 +311,7 @@ namespace RensaVio
             {
                 // CreateShortcut opens an existing shortcut file to read it; the COM object here
                 // is not released, unlike in fnCreateShortcutFile.
-                IWshRuntimeLibrary.IWshShortcut_Class shLink = (IWshRuntimeLibrary.IWshShortcut_Class)TheShell.CreateShortcut(inShortCutFilePath);
+                IWshRuntimeLibrary.IWshShortcut shLink = (IWshRuntimeLibrary.IWshShortcut)TheShell.CreateShortcut(inShortCutFilePath);
                 OutData.TargetPath = shLink.TargetPath;
             }
             catch (Exception ex)
