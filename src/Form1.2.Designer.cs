@@ -638,6 +638,8 @@ namespace RensaVio
             FolderCreate_toolStripMenuItem.Visible = true;
 
 
+            if (treeView_Folder.SelectedNode == null) return;
+
             if (((class_TreeNodeWithInfo)treeView_Folder.SelectedNode).CategoryType == class_TreeNodeWithInfo.enum_CategoryType.Dir)
             {
 
