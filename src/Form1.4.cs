@@ -257,6 +257,10 @@ namespace RensaVio
 		/// </summary>
 		private void ClearCategory(class_TreeNodeWithInfo ClearTnode)
 		{
+			if (ClearTnode == null)
+			{
+				return;
+			}
 			//階層チェック
 			if (ClearTnode.Level == 0)
 			{
@@ -306,8 +310,8 @@ namespace RensaVio
 		{
 			//キャンセル指示
 			LogOut.LogStringOut("Form1 ThreadExcute", "中止要求");
-			// Only sets the flag; the worker stops before the next item, so one in-progress
-			// thumbnail still finishes and this does not wait.
+			// Only sets the flag; the worker stops before the next item and an item already
+			// handed to the UI thread is skipped, so this does not wait.
 			threadCancelRequest = true;
 		}	
 
@@ -352,6 +356,10 @@ namespace RensaVio
 		/// </summary>
 		private void SetThumbnailFunction(int num)
 		{
+			if (threadCancelRequest || num >= threadTargetListView.Items.Count)
+			{
+				return;
+			}
 			Class_ListViewItemWithInfo LVitem = (Class_ListViewItemWithInfo)threadTargetListView.Items[num];
 
 
@@ -723,6 +731,10 @@ namespace RensaVio
 		/// </summary>
 		private void showSlideShow_Dialog()
 		{
+			if (treeView_Folder.SelectedNode == null)
+			{
+				return;
+			}
 			this.Hide();
 			//スライドショー表示
 			Form_PictureEnlarge SlideShowDialog = new Form_PictureEnlarge(CategoryManager.FileManeger , treeView_Folder.SelectedNode.Text);
@@ -780,6 +792,10 @@ namespace RensaVio
 		/// </summary>
 		private void showPrintPreview_Dialog()
 		{
+			if (SelectedItem_pictureBox_TargetListViewItem == null)
+			{
+				return;
+			}
 			//時間がかかる
 			this.Cursor = Cursors.WaitCursor;
 			//フォームを利用不可にする
