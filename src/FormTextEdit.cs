@@ -100,7 +100,7 @@ namespace RensaVio
 					// Lists with fewer than 7 items get a height scaled to the item count, from a
 					// quarter of the default height less 8 per item. Lists with 7 or more keep the
 					// default height and scroll. A list with no items gets height zero, and
-					// setting SelectedIndex to 0 on an empty list throws.
+					// no item is selected in it.
 					if(AddControlListArray[a_control_number].AddStringArray.GetLength(0) < 7){
 						add_control_ysize = add_control_ysize / 4 - 8 ;
 						add_control_ysize = add_control_ysize * AddControlListArray[a_control_number].AddStringArray.GetLength(0);
@@ -112,7 +112,9 @@ namespace RensaVio
 					for(int a_add = 0 ;a_add < AddControlListArray[a_control_number].AddStringArray.GetLength(0) ;a_add++){
 						((ListBox)add_control[o_control]).Items.Add(AddControlListArray[a_control_number].AddStringArray[a_add]);
 					}
-					((ListBox)add_control[o_control]).SelectedIndex=0;
+					if(((ListBox)add_control[o_control]).Items.Count > 0){
+						((ListBox)add_control[o_control]).SelectedIndex=0;
+					}
 					flowLayoutPanel1.Controls.Add(add_control[o_control]);
 
 				}else{
