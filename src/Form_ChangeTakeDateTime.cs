@@ -423,7 +423,7 @@ namespace RensaVio
 			{
 				int DistinationColumns_Index = this.DistTakeDateColumn_dataGridView;
 				int SelectedRow = this.ChangeTakeDate_dataGridView.CurrentCell.RowIndex;
-				this.ChangeTakeDate_dataGridView.Rows[SelectedRow].Cells[DistinationColumns_Index].Selected = true;
+				this.ChangeTakeDate_dataGridView.CurrentCell = this.ChangeTakeDate_dataGridView.Rows[SelectedRow].Cells[DistinationColumns_Index];
 				this.ChangeTakeDate_dataGridView.BeginEdit(false);
 			}
 		}
