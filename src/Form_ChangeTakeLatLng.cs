@@ -412,11 +412,23 @@ namespace RensaVio
                                                 MessageBoxButtons.OK, 
                                                 MessageBoxIcon.Error);
 
-                                     // On failure the backup is moved back over the original name,
-                                     // so this step assumes nothing was left at oldFileName; the
+                                     // On failure the backup, when present, is moved back over the
+                                     // original name, replacing any partial file left there; the
                                      // creation time is restored again after the move.
-                                     File.Move(backupFileName, oldFileName);
-                                     File.SetCreationTime(oldFileName, NewFileCreatDate);
+                                     try
+                                     {
+                                         if (File.Exists(backupFileName))
+                                         {
+                                             if (File.Exists(oldFileName)) File.Delete(oldFileName);
+                                             File.Move(backupFileName, oldFileName);
+                                             File.SetCreationTime(oldFileName, NewFileCreatDate);
+                                         }
+                                     }
+                                     catch (Exception RestoreEx)
+                                     {
+                                         Form1.LogOut.LogStringOut("Form_EditTakeData",
+                                                                   "バックアップファイルからの復元に失敗した ExceptMsg:" + RestoreEx.ToString());
+                                     }
 
                                 continue;
                             }
