@@ -528,7 +528,7 @@ namespace RensaVio
             // 
             this.ChangeFileWriteDate_checkBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.ChangeFileWriteDate_checkBox.AutoSize = true;
-            this.ChangeFileWriteDate_checkBox.Location = new System.Drawing.Point(6, 186);
+            this.ChangeFileWriteDate_checkBox.Location = new System.Drawing.Point(6, 99);
             this.ChangeFileWriteDate_checkBox.Name = "ChangeFileWriteDate_checkBox";
             this.ChangeFileWriteDate_checkBox.Size = new System.Drawing.Size(156, 16);
             this.ChangeFileWriteDate_checkBox.TabIndex = 3;
