@@ -147,10 +147,10 @@ namespace RensaVio
 
 			}
 			
-			// The type name is always taken from file.FileInfo, even for a downloaded file.
-			label_FileType.Text = RensaVio.Form1.WinApi.GetTypeName( file.FileInfo.FullName);
+			// The type name is taken from fileinfo, which for a downloaded file is its local temporary copy.
+			label_FileType.Text = RensaVio.Form1.WinApi.GetTypeName( fileinfo.FullName);
 			
-			string ext = System.IO.Path.GetExtension(file.FileInfo.FullName);
+			string ext = System.IO.Path.GetExtension(fileinfo.FullName);
 			// A file with no extension gets no "( )" suffix.
 			if(ext!="")
 			{
