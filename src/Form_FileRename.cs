@@ -443,12 +443,12 @@ namespace RensaVio
                                     break;
                                 case enumAutoSetItemType.TakeLatLngJp:   // 撮影地の緯度経度（和文表記）
                                     // The letters N/S/W/E are replaced before the quote marks. The
-                                    // double quote becomes 分 and the single quote becomes 秒,
+                                    // double quote becomes 秒 and the single quote becomes 分,
                                     // following the order the code uses.
                                     StrItems[ItemCount] = (jpgInfo.JpgInfo.IdoStr + jpgInfo.JpgInfo.KeidoStr)
                                                             .Replace("N", "北緯").Replace("S", "南緯")
                                                             .Replace("W", "西経").Replace("E", "東経")
-                                                            .Replace("\"", "分").Replace("\'", "秒").Replace(" ", "");
+                                                            .Replace("\"", "秒").Replace("\'", "分").Replace(" ", "");
                                     break;
                                 case enumAutoSetItemType.TakeLatLng:   // 撮影地の緯度経度
                                     StrItems[ItemCount] = (jpgInfo.JpgInfo.IdoStr + jpgInfo.JpgInfo.KeidoStr)
@@ -521,7 +521,7 @@ namespace RensaVio
                     }
                     
                     string Name2 = newName;
-                    string Dist = jpgInfo.FileInfo.Directory + @"\" + Name2 + Ext;
+                    string Dist = jpgInfo1.FileInfo.Directory + @"\" + Name2 + Ext;
 
                     if (Form1.InitData.Dt.FileRenameAutoSetAddNo)
                     {
@@ -559,7 +559,7 @@ namespace RensaVio
                             if (DupFlag)
                             {
                                 Name2 = newName + SetSeparator+ No.ToString();
-                                Dist = jpgInfo.FileInfo.Directory + @"\" + Name2 + Ext;
+                                Dist = jpgInfo1.FileInfo.Directory + @"\" + Name2 + Ext;
                             }
                             else
                             { 

@@ -76,7 +76,7 @@ namespace RensaVio.Tests
         }
 
         /// <summary>A JPEG at path (64x48) carrying the given EXIF segment.</summary>
-        private static string Photo(string path, byte[] exif)
+        internal static string Photo(string path, byte[] exif)
         {
             string plain = path + ".plain.jpg";
             TestEnv.MakeJpeg(plain);
@@ -86,7 +86,7 @@ namespace RensaVio.Tests
         }
 
         /// <summary>A camera-like EXIF (II) with the given GPS datum and direction reference.</summary>
-        private static byte[] CameraExif(string datum, string dirRef, byte[] thumb = null)
+        internal static byte[] CameraExif(string datum, string dirRef, byte[] thumb = null)
         {
             const bool le = true;
             return Segment(le,

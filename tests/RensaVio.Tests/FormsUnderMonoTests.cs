@@ -100,5 +100,30 @@ namespace RensaVio.Tests
                 Assert.Equal("p4.jpg", grid[5, 0].Value);
             }
         }
+
+        [Fact]
+        public void RenameByJapanesePositionNamesMinutesAndSeconds()
+        {
+            Form1 mainForm = LinuxPathTests.MainForm();
+            string dir = TestEnv.NewDir("renamepos");
+            BitmapFileContTests.Photo(Path.Combine(dir, "p5.jpg"), BitmapFileContTests.CameraExif("WGS-84", "T"));
+            Form1.CategoryManager.addListView(Form1.CategoryManager.addFileDirCategory(dir, class_TreeNodeWithInfo.enum_CategoryType.Dir));
+            ListView list = LinuxPathTests.List();
+            list.Items[0].Selected = true;
+
+            using (Form_FileRename rename = new Form_FileRename(list, mainForm))
+            {
+                rename.Show();
+                DataGridView items = (DataGridView)rename.Controls.Find("AutoRenameSet_dataGridView", true)[0];
+                foreach (DataGridViewRow row in items.Rows)
+                {
+                    row.Cells[0].Value = (string)row.Cells[2].Value == "TakeLatLngJp";
+                }
+                SmallFormsTests.CallPrivate(rename, "Click_AutoRenameSet_button", null, EventArgs.Empty);
+
+                DataGridView grid = (DataGridView)rename.Controls.Find("Rename_dataGridView", true)[0];
+                Assert.Equal("北緯35°30分36秒東経139°45分00秒.jpg", grid[5, 0].Value);
+            }
+        }
     }
 }
