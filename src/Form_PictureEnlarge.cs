@@ -634,9 +634,9 @@ namespace RensaVio
 
                 // 拡大写真Click画像を地図表示する
                 int spinMapMarkerNo = this.Form_map_Form_PictureEnlarge_Dialog.PictureEnlargeMapBrowser.MarkerNoArray[this.NowShowPitureNo];
-                // The marker number is formatted with N0, which inserts group separators in the
-                // current culture, for example 1234 becomes "1,234".
-                this.Form_map_Form_PictureEnlarge_Dialog.PictureEnlargeMapBrowser.CallManageJavaScript("MarkerDesig", spinMapMarkerNo.ToString("N0"), this.Form_map_Form_PictureEnlarge_Dialog.PictureEnlargeMapBrowser);
+                // The marker number is passed as plain digits without group separators, for
+                // example 1234 stays "1234".
+                this.Form_map_Form_PictureEnlarge_Dialog.PictureEnlargeMapBrowser.CallManageJavaScript("MarkerDesig", spinMapMarkerNo.ToString(System.Globalization.CultureInfo.InvariantCulture), this.Form_map_Form_PictureEnlarge_Dialog.PictureEnlargeMapBrowser);
 
                 this.MapDsp_FormEnalargeSlideShowToolStripMenuItem.Checked = true;
                 this.MapDsp_FormEnalargeToolStripMenuItem.Checked = true;
@@ -842,7 +842,7 @@ namespace RensaVio
                 if (this.MapShow)
                 {
                     int spinMapMarkerNo = this.Form_map_Form_PictureEnlarge_Dialog.PictureEnlargeMapBrowser.MarkerNoArray[NowShowPitureNo];
-                    this.Form_map_Form_PictureEnlarge_Dialog.PictureEnlargeMapBrowser.CallManageJavaScript("MarkerDesig", spinMapMarkerNo.ToString("N0"), this.Form_map_Form_PictureEnlarge_Dialog.PictureEnlargeMapBrowser);
+                    this.Form_map_Form_PictureEnlarge_Dialog.PictureEnlargeMapBrowser.CallManageJavaScript("MarkerDesig", spinMapMarkerNo.ToString(System.Globalization.CultureInfo.InvariantCulture), this.Form_map_Form_PictureEnlarge_Dialog.PictureEnlargeMapBrowser);
                 }
             }
         }
