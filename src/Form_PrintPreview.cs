@@ -708,6 +708,11 @@ namespace RensaVio {
             if (pageSetDialog.ShowDialog() == DialogResult.OK) {
                 Form1.InitData.Dt.UsePrinter = printDoc.PrinterSettings.PrinterName;
                 Change_PrintExcute_toolStripButton_Enabled(false);
+                PrintLayoutData.Paper.Landscape = printDoc.DefaultPageSettings.Landscape;
+                PrintLayoutData.Paper.PaperSizeWidth = printDoc.DefaultPageSettings.PaperSize.Width;
+                PrintLayoutData.Paper.PaperSizeHeight = printDoc.DefaultPageSettings.PaperSize.Height;
+                PrintLayoutData.Paper.SizeName = printDoc.DefaultPageSettings.PaperSize.PaperName;
+                PrintLayoutData.PrintMargins = printDoc.DefaultPageSettings.Margins;
                 PrintLayoutData = SetPrintLayout(PrintLayoutData, MapImage, TitleImage, TakeDateImage, CommentImage);
                 makePrintDocument();
             }
