@@ -764,12 +764,12 @@ namespace RensaVio
                                             {
                                                 string SeachWord = SeachWord_NotContainEach;
 
-                                                if (0 <= searchTarget.IndexOf(SeachWord, StringComparison.CurrentCultureIgnoreCase))
+                                                if (SeachWord != "" && 0 <= searchTarget.IndexOf(SeachWord, StringComparison.CurrentCultureIgnoreCase))
                                                 {
                                                     notCount++;
                                                 }
                                             }
-                                            if (notCount >= SeachWords_NotContainEach.Length)
+                                            if (notCount > 0)
                                             {
                                                 SearchPositionAreaFlg = false;
                                             }
@@ -889,12 +889,12 @@ namespace RensaVio
                                             {
                                                 string SeachWord = SeachWord_NotContainEach;
 
-                                                if (0 <= searchTarget.IndexOf(SeachWord, StringComparison.CurrentCultureIgnoreCase))
+                                                if (SeachWord != "" && 0 <= searchTarget.IndexOf(SeachWord, StringComparison.CurrentCultureIgnoreCase))
                                                 {
                                                     notCount++;
                                                 }
                                             }
-                                            if (notCount >= SeachWords_NotContainEach.Length)
+                                            if (notCount > 0)
                                             {
                                                 SearchFileNameflg = false;
                                             }
@@ -1021,7 +1021,7 @@ namespace RensaVio
                 string diplayFilePath;
 
                 // 検索経過フォルダ表示
-                diplayFilePath = FileJpgInfo.FileInfo.DirectoryName;
+                diplayFilePath = FileJpgInfo != null ? FileJpgInfo.FileInfo.DirectoryName : "";
                 // The status text keeps the last part of the folder path, sized from the form
                 // width. With a width of 533 the limit is 53 characters, and a longer path becomes
                 // "..." plus its last 50 characters.
