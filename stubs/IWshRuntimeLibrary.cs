@@ -23,12 +23,15 @@ namespace IWshRuntimeLibrary
         private const int HasLinkTargetIDList = 0x1, HasLinkInfo = 0x2, HasName = 0x4, HasRelativePath = 0x8,
             HasWorkingDir = 0x10, HasArguments = 0x20, HasIconLocation = 0x40, IsUnicode = 0x80;
 
-        private readonly string FullName;
+        private string relativePath = "";
+
+        public string FullName { get; private set; }
 
         public string Arguments { get; set; }
         public string Description { get; set; }
         public string Hotkey { get; set; }
         public string IconLocation { get; set; }
+        public string RelativePath { set { this.relativePath = value; } }
         public string TargetPath { get; set; }
         public int WindowStyle { get; set; }
         public string WorkingDirectory { get; set; }
@@ -42,6 +45,12 @@ namespace IWshRuntimeLibrary
             {
                 Read(File.ReadAllBytes(inFullName));
             }
+        }
+
+        public void Load(string PathLink)
+        {
+            this.FullName = PathLink;
+            Read(File.ReadAllBytes(PathLink));
         }
 
         private void Read(byte[] b)
@@ -108,7 +117,7 @@ namespace IWshRuntimeLibrary
         {
             MemoryStream ms = new MemoryStream();
             BinaryWriter w = new BinaryWriter(ms);
-            string[] strings = { Description, "", WorkingDirectory, Arguments, IconLocation };
+            string[] strings = { Description, relativePath, WorkingDirectory, Arguments, IconLocation };
             int[] bits = { HasName, HasRelativePath, HasWorkingDir, HasArguments, HasIconLocation };
             int flags = HasLinkInfo | IsUnicode;
             for (int i = 0; i < 5; i++)

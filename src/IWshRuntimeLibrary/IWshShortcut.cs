@@ -11,9 +11,11 @@ namespace IWshRuntimeLibrary
     [ComImport, DefaultMember("FullName"), TypeIdentifier, Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B")]
     public interface IWshShortcut
     {
+        string FullName { [DispId(0)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
         /// <summary>
-        /// Dispatch IDs must stay as they are; calls go through these IDs, not through the member
-        /// order.
+        /// Dispatch IDs must stay as they are; early-bound calls also rely on the member order,
+        /// which must match the native interface.
         /// </summary>
         string Arguments { [DispId(0x3e8)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x3e8)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
@@ -23,11 +25,16 @@ namespace IWshRuntimeLibrary
 
         string IconLocation { [DispId(0x3eb)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x3eb)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
+        string RelativePath { [DispId(0x3ec)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
         string TargetPath { [DispId(0x3ed)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x3ed)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
         int WindowStyle { [DispId(0x3ee)] get; [DispId(0x3ee)] [param: In] set; }
 
         string WorkingDirectory { [DispId(0x3ef)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x3ef)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(0x7d0)]
+        void Load([In, MarshalAs(UnmanagedType.BStr)] string PathLink);
 
         /// <summary>
         /// Property changes reach the shortcut file only when Save is called.
