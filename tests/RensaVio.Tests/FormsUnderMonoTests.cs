@@ -8,7 +8,7 @@ using Xunit;
 namespace RensaVio.Tests
 {
     /// <summary>
-    /// Issue 12: jobs whose code is complete but that hung or ended the program under Mono.
+    /// Jobs run through their forms under Mono: settings, key help, full-screen turn, renaming.
     /// </summary>
     public class FormsUnderMonoTests
     {

@@ -14,7 +14,7 @@ namespace RensaVio.Tests
             string dest = TestEnv.NewDir("dest");
             using (Form1 form1 = TestEnv.NewForm1())
             {
-                // ショートカットの作成 (form1.7.cs CreateShotCUt) into the chosen folder.
+                // ショートカットの作成 (Form1.FieldsAndShortcuts.cs CreateShotCUt) into the chosen folder.
                 typeof(Form1).GetMethod("CreateShotCUt", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(form1, new object[] { new[] { photo }, dest });
             }

@@ -8,7 +8,7 @@ using Xunit;
 namespace RensaVio.Tests
 {
     /// <summary>
-    /// Issue 4: progress window, key help, internet-shortcut reader, folder property, licence key dialog.
+    /// The small forms and classes: progress window, key help, internet-shortcut reader, folder property, licence key dialog.
     /// </summary>
     public class SmallFormsTests
     {
@@ -147,7 +147,7 @@ namespace RensaVio.Tests
                 Assert.Equal("ファイル数 2、フォルダ数 2", form.Controls.Find("label_DirContents", true)[0].Text);
                 Assert.Equal("prop", form.Controls.Find("textBox_DirName", true)[0].Text);
             }
-            // Form1.3's catch relies on this to show no dialog for a vanished folder
+            // Form1.ListOpenDropAndStatus.cs's catch relies on this to show no dialog for a vanished folder
             Assert.Throws<DirectoryNotFoundException>(() => new Form_DirProperty(Path.Combine(dir, "none")));
         }
 
