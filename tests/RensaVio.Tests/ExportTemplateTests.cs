@@ -12,7 +12,7 @@ namespace RensaVio.Tests
     public class ExportTemplateTests
     {
         /// <summary>Closes every message box shown on this thread and keeps its text.</summary>
-        private sealed class MessageCatcher : IDisposable
+        internal sealed class MessageCatcher : IDisposable
         {
             public readonly List<string> Messages = new List<string>();
             private readonly Timer timer = new Timer();

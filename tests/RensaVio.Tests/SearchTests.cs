@@ -23,11 +23,8 @@ namespace RensaVio.Tests
             condition.SearchFileName.Add(new Form_Search.SearchString { StrigType = Form_Search.enum_StrigType.NotContainEach, StringData = "sea mountain " });
 
             using (Form_Search search = new Form_Search(null) { SearchConditionData = condition })
-            using (Timer closer = new Timer { Interval = 100 })
+            using (new ExportTemplateTests.MessageCatcher()) // answers the message box with the count found
             {
-                // answers the message box with the count found
-                closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is Form_Search)).ToList()) f.Close(); };
-                closer.Start();
                 search.Show();
                 SmallFormsTests.CallPrivate(search, "Click_Search_button", null, EventArgs.Empty);
                 FieldInfo running = typeof(Form_Search).GetField("SearchExcuteFlag", BindingFlags.Instance | BindingFlags.NonPublic);
