@@ -156,6 +156,20 @@ namespace RensaVio.Tests
         }
 
         [Fact]
+        public void MagneticDirection_FarWestOfJapanTurnedByItsDeclination()
+        {
+            TestEnv.Init();
+            const bool le = true;
+            // Naha, 26.2124N 127.6809E, magnetic 100°; the 2010.0 declination there is about 4.35° west
+            byte[] naha = Segment(le, new E[0], null,
+                new[] { Ascii(0x0001, "N"), Rat(0x0002, le, 5, 26, 1, 12, 1, 4464, 100), Ascii(0x0003, "E"), Rat(0x0004, le, 5, 127, 1, 40, 1, 5124, 100),
+                        Ascii(0x0010, "M"), Rat(0x0011, le, 5, 100, 1), Ascii(0x0012, "WGS-84") });
+            string path = Photo(Path.Combine(TestEnv.NewDir("naha"), "naha.jpg"), naha);
+
+            Assert.InRange(new Class_FileJpgInfo(path, Form1.InitData).JpgInfo.ImgDirection, 100 - 4.35 - 0.5, 100 - 4.35 + 0.5);
+        }
+
+        [Fact]
         public void EditTakeData_WritesAllFieldsInFileDatumAndKeepsImage()
         {
             TestEnv.Init();
