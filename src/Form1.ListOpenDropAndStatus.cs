@@ -611,9 +611,9 @@ namespace RensaVio
         private void showStatusBarListViewText(Form1 inForm)
         {
             string ListViewText = "";
-            // The selected node is cast without a null check, so a node must be selected before
-            // the status bar is updated.
-            if (((class_TreeNodeWithInfo)inForm.treeView_Folder.SelectedNode).CategoryType == class_TreeNodeWithInfo.enum_CategoryType.Dir
+            // With no node selected (the last group removed) the list part stays empty.
+            if (inForm.treeView_Folder.SelectedNode == null) { }
+            else if (((class_TreeNodeWithInfo)inForm.treeView_Folder.SelectedNode).CategoryType == class_TreeNodeWithInfo.enum_CategoryType.Dir
                 || ((class_TreeNodeWithInfo)inForm.treeView_Folder.SelectedNode).CategoryType == class_TreeNodeWithInfo.enum_CategoryType.Search
                 || ((class_TreeNodeWithInfo)inForm.treeView_Folder.SelectedNode).CategoryType == class_TreeNodeWithInfo.enum_CategoryType.InetHp)
             {
@@ -710,7 +710,9 @@ namespace RensaVio
                 Form.Property_on_picture_box_toolStripMenuItem.Enabled = true;
                 Form.ExExplorer_OnPictureBox_ToolStripMenuItem.Enabled = true;
                 Form.PictureEnlarge_OnPictureBox_ToolStripMenuItem.Enabled = true;
-                if (((class_TreeNodeWithInfo)Form.treeView_Folder.SelectedNode).CategoryType == class_TreeNodeWithInfo.enum_CategoryType.InetHp)
+                // With no node selected (the last group removed) the menu is left as it is.
+                if (Form.treeView_Folder.SelectedNode == null) { }
+                else if (((class_TreeNodeWithInfo)Form.treeView_Folder.SelectedNode).CategoryType == class_TreeNodeWithInfo.enum_CategoryType.InetHp)
                 {
                     Form.ExcuteApliMenu_OnPictureBox_ToolStripMenuItem.Enabled = false;
                 }

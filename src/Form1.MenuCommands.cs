@@ -269,12 +269,26 @@ namespace RensaVio
 				{
 					//カテゴリメニューから消去
 					LogOut.LogStringOut("Form1", "treeView_Folderから" + ClearTnode.Text + "を消去した");
-					treeView_Folder.Nodes.Remove(ClearTnode);
+					RemoveTreeNode(ClearTnode);
 				}
 			}
 			else
 			{
 				MessageBox.Show("グループに含まれるフォルダなどを個別に消去することはできません");
+			}
+		}
+
+		/// <summary>
+		/// ツリーからノードを消去する。選択ノードだった時は、Windows のツリーと同じく隣のノード（次、なければ前、なければ親）を選択する
+		/// </summary>
+		private void RemoveTreeNode(TreeNode inNode)
+		{
+			TreeNode Neighbour = inNode.NextNode ?? inNode.PrevNode ?? inNode.Parent;
+			bool WasSelected = treeView_Folder.SelectedNode == inNode;
+			inNode.Remove();
+			if (WasSelected && treeView_Folder.SelectedNode == null)
+			{
+				treeView_Folder.SelectedNode = Neighbour;
 			}
 		}
 
@@ -879,7 +893,7 @@ namespace RensaVio
 					if ( FileDirExistCheck(inTreeView_FolderSelectedNode.RealFullPath) == false )
 					{
 						//ツリーから除外
-						treeView_Folder.Nodes.Remove( inTreeView_FolderSelectedNode );
+						RemoveTreeNode( inTreeView_FolderSelectedNode );
 					}
 					else
 					{

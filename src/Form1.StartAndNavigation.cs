@@ -491,9 +491,9 @@ namespace RensaVio
                 if (!FileDirExistCheck(((class_TreeNodeWithInfo)e.Node).RealFullPath))
                 {
                     // A node whose path no longer exists is removed and not added to history.
-                    // Removing the selected node may change the selection and raise AfterSelect
+                    // Removing the selected node selects its neighbour, which raises AfterSelect
                     // again.
-                    treeView_Folder.Nodes.Remove(e.Node);
+                    RemoveTreeNode(e.Node);
                     return;
                 }
                 SelectTreeViewFolderNode_DispListView((class_TreeNodeWithInfo)e.Node,-9);

@@ -2,16 +2,73 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
 namespace RensaVio.Tests
 {
     /// <summary>
-    /// Jobs run through their forms under Mono: settings, key help, full-screen turn, renaming.
+    /// Jobs run through their forms under Mono: settings, key help, full-screen turn, renaming,
+    /// group removal.
     /// </summary>
     public class FormsUnderMonoTests
     {
+        [Fact]
+        public void RemovingTheSelectedGroupSelectsAndListsTheOther()
+        {
+            Class_CategoryManager shared = Form1.CategoryManager;
+            using (Form1 form1 = TestEnv.NewForm1())
+            using (Timer yes = new Timer { Interval = 100 })
+            {
+                form1.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form1, "Form1_Shown");
+                form1.Show();
+                TreeView tree = (TreeView)form1.Controls.Find("treeView_Folder", true)[0];
+                ListView list = (ListView)form1.Controls.Find("listView_Folders", true)[0];
+                Func<string, FieldInfo> field = name => typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic);
+                try
+                {
+                    // what Form1_Shown builds before the first listing; the map page never loads here
+                    Form1.InitData.Dt.NavigateTimeOutSec = 1;
+                    form1.MainBrowser = new Class_BrowserManger((Panel)form1.Controls.Find("panel_Form1_BrowserArea", true)[0], Class_BrowserManger.enum_Target.Main);
+                    Form1.CategoryManager = new Class_CategoryManager(form1, tree, list, form1.MainBrowser);
+                    field("MainInfoPanelManager").SetValue(null, new Class_InfoPanel_Manager((Panel)form1.Controls.Find("InfoPanel", true)[0], Form1.NetInitData.NetDt.Main_InfoPanelData));
+                    field("Form_WaitDialog").SetValue(form1, new Form_WaitDialog());
+                    field("ListView_SelectedIndexChanged_Timer").SetValue(form1, new Timer());
+                    foreach (string menus in new[] { "Menu_ListViewMenuArray", "IconMenu_ListViewMenuArray", "ContextMenu_ListViewMenuArray" })
+                    {
+                        ToolStripMenuItem[] items = (ToolStripMenuItem[])field(menus).GetValue(form1);
+                        for (int i = 0; i < items.Length; i++) items[i] = new ToolStripMenuItem();
+                    }
+                    string[] dirs = { TestEnv.NewDir("groupA"), TestEnv.NewDir("groupB") };
+                    TestEnv.MakeJpeg(Path.Combine(dirs[0], "a.jpg"));
+                    TestEnv.MakeJpeg(Path.Combine(dirs[1], "b1.jpg"));
+                    TestEnv.MakeJpeg(Path.Combine(dirs[1], "b2.jpg"));
+                    TreeNode first = Form1.CategoryManager.addFileDirCategory(dirs[0], class_TreeNodeWithInfo.enum_CategoryType.Dir);
+                    tree.SelectedNode = Form1.CategoryManager.addFileDirCategory(dirs[1], class_TreeNodeWithInfo.enum_CategoryType.Dir);
+                    Assert.Equal(2, list.Items.Count);
+                    // answers グループ消去's question with はい
+                    yes.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) SmallFormsTests.CallPrivate(f, "YesClick", null, EventArgs.Empty); };
+                    yes.Start();
+
+                    SmallFormsTests.CallPrivate(form1, "Click_MenuItem_deleteGroup", null, EventArgs.Empty);
+                    Assert.Same(first, tree.SelectedNode);
+                    Assert.Equal("a.jpg", list.Items.Cast<ListViewItem>().Single().Text);
+
+                    // the last group: nothing is left to select, and the list still shows its photo
+                    SmallFormsTests.CallPrivate(form1, "Click_MenuItem_deleteGroup", null, EventArgs.Empty);
+                    Assert.Null(tree.SelectedNode);
+                    list.Items[0].Selected = true;
+                    SmallFormsTests.CallPrivate(form1, "ListView_SelectedIndexChanged_process", null, EventArgs.Empty);
+                }
+                finally
+                {
+                    Form1.CategoryManager = shared;
+                    field("MainInfoPanelManager").SetValue(null, null);
+                }
+            }
+        }
+
         [Fact]
         public void ConfigCancelLeavesTheMainWindowUsable()
         {
