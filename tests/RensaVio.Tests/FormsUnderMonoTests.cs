@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -25,19 +24,18 @@ namespace RensaVio.Tests
                 form1.Show();
                 TreeView tree = (TreeView)form1.Controls.Find("treeView_Folder", true)[0];
                 ListView list = (ListView)form1.Controls.Find("listView_Folders", true)[0];
-                Func<string, FieldInfo> field = name => typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic);
                 try
                 {
                     // what Form1_Shown builds before the first listing; the map page never loads here
                     Form1.InitData.Dt.NavigateTimeOutSec = 1;
                     form1.MainBrowser = new Class_BrowserManger((Panel)form1.Controls.Find("panel_Form1_BrowserArea", true)[0], Class_BrowserManger.enum_Target.Main);
                     Form1.CategoryManager = new Class_CategoryManager(form1, tree, list, form1.MainBrowser);
-                    field("MainInfoPanelManager").SetValue(null, new Class_InfoPanel_Manager((Panel)form1.Controls.Find("InfoPanel", true)[0], Form1.NetInitData.NetDt.Main_InfoPanelData));
-                    field("Form_WaitDialog").SetValue(form1, new Form_WaitDialog());
-                    field("ListView_SelectedIndexChanged_Timer").SetValue(form1, new Timer());
+                    LinuxPathTests.Field("MainInfoPanelManager").SetValue(null, new Class_InfoPanel_Manager((Panel)form1.Controls.Find("InfoPanel", true)[0], Form1.NetInitData.NetDt.Main_InfoPanelData));
+                    LinuxPathTests.Field("Form_WaitDialog").SetValue(form1, new Form_WaitDialog());
+                    LinuxPathTests.Field("ListView_SelectedIndexChanged_Timer").SetValue(form1, new Timer());
                     foreach (string menus in new[] { "Menu_ListViewMenuArray", "IconMenu_ListViewMenuArray", "ContextMenu_ListViewMenuArray" })
                     {
-                        ToolStripMenuItem[] items = (ToolStripMenuItem[])field(menus).GetValue(form1);
+                        ToolStripMenuItem[] items = (ToolStripMenuItem[])LinuxPathTests.Field(menus).GetValue(form1);
                         for (int i = 0; i < items.Length; i++) items[i] = new ToolStripMenuItem();
                     }
                     string[] dirs = { TestEnv.NewDir("groupA"), TestEnv.NewDir("groupB") };
@@ -64,7 +62,7 @@ namespace RensaVio.Tests
                 finally
                 {
                     Form1.CategoryManager = shared;
-                    field("MainInfoPanelManager").SetValue(null, null);
+                    LinuxPathTests.Field("MainInfoPanelManager").SetValue(null, null);
                 }
             }
         }
