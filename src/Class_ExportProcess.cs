@@ -1200,6 +1200,9 @@ namespace RensaVio
                                                 // the source.
                                                 ImageFormat ResizeImageFormat = Class_BitmapFileCont.GetImageFormat(BitmapType);
                                                 ResizedBitmap.Save(targetCopyToTmpPath.Replace('\\', System.IO.Path.DirectorySeparatorChar), ResizeImageFormat);
+                                                ResizedImage.Dispose();
+                                                ResizedBitmap.Dispose();
+                                                ImaegCopyBitmap.Dispose();
 
                                                 // Saving through GDI+ drops the source's Exif data.
                                                 // For JPEG, the reduced file is moved aside,

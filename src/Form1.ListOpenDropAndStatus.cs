@@ -661,6 +661,13 @@ namespace RensaVio
             TmpPB.TabIndex = Form.SelectedItem_pictureBox.TabIndex;
             TmpPB.TabStop = Form.SelectedItem_pictureBox.TabStop;
 
+            // An item's box comes back each time the item is shown, so its handlers are taken off
+            // before they are attached, and each event runs once.
+            TmpPB.QueryContinueDrag -= new System.Windows.Forms.QueryContinueDragEventHandler(Form.QueryContinueDrag_SelectedItem_pictureBox);
+            TmpPB.MouseDown -= new System.Windows.Forms.MouseEventHandler(Form.MouseDown_SelectedItem_pictureBox);
+            TmpPB.MouseMove -= new System.Windows.Forms.MouseEventHandler(Form.MouseMove_SelectedItem_pictureBox);
+            TmpPB.MouseUp -= new System.Windows.Forms.MouseEventHandler(Form.MouseUp_SelectedItem_pictureBox);
+            TmpPB.DoubleClick -= new System.EventHandler(Form.DoubleClick_SelectedItem_pictureBox);
             TmpPB.QueryContinueDrag += new System.Windows.Forms.QueryContinueDragEventHandler(Form.QueryContinueDrag_SelectedItem_pictureBox);
             TmpPB.MouseDown += new System.Windows.Forms.MouseEventHandler(Form.MouseDown_SelectedItem_pictureBox);
             TmpPB.MouseMove += new System.Windows.Forms.MouseEventHandler(Form.MouseMove_SelectedItem_pictureBox);

@@ -42,7 +42,6 @@ namespace RensaVio
 			ExpandedRichTextBox1.AutoWordSelection = true;
 			ExpandedRichTextBox1.ImeMode = ImeMode.On;
 			ExpandedRichTextBox1.ContextMenuStrip=EditMenuAndMouseMenu_contextMenuStrip;
-			ExpandedRichTextBox1.KeyUp += new KeyEventHandler(KeyUp_ExpandedRichTextBox1);
 			ExpandedRichTextBox1.SelectionChanged += new System.EventHandler(SelectionChanged);
 			menuEnableChange();
 			TextBox_panel1.Controls.Add(ExpandedRichTextBox1);
@@ -276,13 +275,6 @@ namespace RensaVio
 		
 		void AllSelect_ToolStripMenuItem_Click(object sender, System.EventArgs e){
 			ExpandedRichTextBox1.SelectAll();
-		}
-
-		void KeyUp_ExpandedRichTextBox1(object sender, KeyEventArgs e){
-			if(e.KeyData == Keys.Delete){
-			    // Delete is turned into a Backspace keystroke sent to the focused control.
-			    SendKeys.Send("{BS}");
-			}
 		}
 
 		void Delete_ToolStripMenuItem_Click(object sender, System.EventArgs e){

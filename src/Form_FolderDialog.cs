@@ -130,8 +130,9 @@ namespace RensaVio
         }
         if (tmpNode.Text.Length == 0) return;
         for (int i = 1; i < tmpPath.Length; i++) {
-          tmpNode = GetChildNode(tmpNode, tmpPath[i]);
-          if (tmpNode == null) break;
+          TreeNode childNode = GetChildNode(tmpNode, tmpPath[i]);
+          if (childNode == null) break;
+          tmpNode = childNode;
         }
         Folder_TreeView.SelectedNode = tmpNode;
         Folder_TreeView.Focus();
@@ -269,6 +270,7 @@ namespace RensaVio
       }
       vfile = Path.Combine(vfile, strPath);
       //既にファイルまたはフォルダが存在していたら保存処理実施できない
+      bool created = false;
       try {
         // The sibling check above is case-sensitive, so this disk check also catches names that
         // differ only in case, as well as files.
@@ -277,13 +279,17 @@ namespace RensaVio
                   "フォルダの作成", MessageBoxButtons.OK, MessageBoxIcon.Error);
         } else {
           Directory.CreateDirectory(vfile);
+          created = true;
         }
       } catch (Exception ex) {
         Form1.LogOut.LogStringOut("Form1", "フォルダを作成できませんでした。:" + vfile + " ExceptMsg:" + ex.ToString());
         MessageBox.Show("フォルダを作成できませんでした。:" + vfile + " ExceptMsg:" + ex.ToString(), "フォルダの作成", MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
       Folder_TreeView.LabelEdit = false;
-      ((TreeView)sender).SelectedNode = e.Node;
+      // 作成できなかった場合は、ノードを消して親フォルダを選択する
+      TreeNode selectNode = created ? e.Node : e.Node.Parent;
+      if (!created) e.Node.Remove();
+      ((TreeView)sender).SelectedNode = selectNode;
     }
 
 

@@ -1,7 +1,9 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -58,6 +60,12 @@ namespace RensaVio.Tests
                     Assert.Null(tree.SelectedNode);
                     list.Items[0].Selected = true;
                     SmallFormsTests.CallPrivate(form1, "ListView_SelectedIndexChanged_process", null, EventArgs.Empty);
+
+                    // the same photo shown again: a double click on its picture runs once (one full screen)
+                    SmallFormsTests.CallPrivate(form1, "ListView_SelectedIndexChanged_process", null, EventArgs.Empty);
+                    PictureBox box = ((Class_ListViewItemWithInfo)list.Items[0]).ItemPictureBox;
+                    EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                    Assert.Single(events[typeof(Control).GetField("DoubleClickEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)].GetInvocationList());
                 }
                 finally
                 {

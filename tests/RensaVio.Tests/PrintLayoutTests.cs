@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,7 +11,8 @@ using Xunit;
 namespace RensaVio.Tests
 {
     /// <summary>
-    /// Print preview (Form_PrintPreview) and its layout dialog (Form_Layout_Form_PrintPreview).
+    /// Print preview (Form_PrintPreview), its layout dialog (Form_Layout_Form_PrintPreview) and the
+    /// layout's text editor (FormTextEdit).
     /// Needs a printer (CUPS with cups-pdf gives "PDF"); the preview refuses to open without one.
     /// </summary>
     public class PrintLayoutTests
@@ -146,6 +148,26 @@ namespace RensaVio.Tests
             Bitmap page = PrintPage(preview);
             Assert.Equal(a5.Width * a5.Height, page.Width * page.Height);
             preview.Dispose();
+        }
+
+        [Fact]
+        public void TextEdit_DeleteKeyRemovesOneCharacter()
+        {
+            TestEnv.Init();
+            using (FormTextEdit edit = new FormTextEdit { EditString = "abcdef", HeadTitleText = "DeleteKey", AddControlListArray = new FormTextEdit.AddControlList[0] })
+            {
+                edit.Show();
+                RichTextBox box = edit.Controls.Find("TextBox_panel1", true)[0].Controls.OfType<RichTextBox>().Single();
+                box.Select(2, 0);
+                // the key is pressed on the window, as a user presses it
+                foreach (string args in new[] { "-a DeleteKey", "key Delete" })
+                {
+                    for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    System.Diagnostics.Process.Start(args.StartsWith("-") ? "wmctrl" : "xdotool", args).WaitForExit();
+                }
+                for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Assert.Equal("abdef", box.Text);
+            }
         }
 
         [Fact]
