@@ -160,12 +160,12 @@ namespace RensaVio.Tests
                 RichTextBox box = edit.Controls.Find("TextBox_panel1", true)[0].Controls.OfType<RichTextBox>().Single();
                 box.Select(2, 0);
                 // the key is pressed on the window, as a user presses it
-                foreach (string args in new[] { "-a DeleteKey", "key Delete" })
-                {
-                    for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-                    System.Diagnostics.Process.Start(args.StartsWith("-") ? "wmctrl" : "xdotool", args).WaitForExit();
-                }
-                for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Action pump = () => { for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); } };
+                pump();
+                StartTests.Run("wmctrl", "-a DeleteKey");
+                pump();
+                StartTests.Run("xdotool", "key Delete");
+                pump();
                 Assert.Equal("abdef", box.Text);
             }
         }

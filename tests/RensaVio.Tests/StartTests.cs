@@ -12,7 +12,7 @@ namespace RensaVio.Tests
     /// </summary>
     public class StartTests
     {
-        private static string Run(string file, string args)
+        internal static string Run(string file, string args)
         {
             Process p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true });
             string output = p.StandardOutput.ReadToEnd();
